@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace ExtensionInterfaces
+{
+    public interface IFormElementConfigurationInterface
+    {
+        DialogResult ShowDialog();
+    }
+}

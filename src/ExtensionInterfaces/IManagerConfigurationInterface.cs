@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace ExtensionInterfaces
+{
+    public interface IManagerConfigurationInterface
+    {
+        DialogResult ShowDialog();
+        void Show();
+    }
+}

@@ -1,0 +1,8 @@
+namespace ShellInterface
+{
+    public class AiRequest
+    {
+        public string Prompt { get; set; }
+        public string Model { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ShellInterface
+{
+    public class AiResponse
+    {
+        public string Code { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace UxDto
+{
+    // Choose lists, one inner list a tab.
+    public class uxDtoLists : List<List<uxDtoChooseItem>>
+    {
+    }
+}

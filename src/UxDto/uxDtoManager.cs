@@ -1,0 +1,7 @@
+namespace UxDto
+{
+    public class uxDtoManager
+    {
+        public string ManagerTypeType { get; set; }
+    }
+}
