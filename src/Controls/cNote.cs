@@ -57,7 +57,7 @@ namespace UI.Controls
         /// <summary>
         /// Gets the browser control that shows the note
         /// </summary>
-        public WebBrowser NoteTextBox
+        public Browser.WebBrowser NoteTextBox
         {
             get { return m_tbNotes; }
         }
@@ -109,7 +109,7 @@ namespace UI.Controls
    
         private IContainer components = null;
 
-        private WebBrowser m_tbNotes;
+        private Browser.WebBrowser m_tbNotes;
 
         protected override void Dispose(bool disposing)
         {
@@ -127,7 +127,7 @@ namespace UI.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.m_tbNotes = new System.Windows.Forms.WebBrowser();
+            this.m_tbNotes = new Browser.WebBrowser();
             this.SuspendLayout();
             // 
             // m_tbNotes

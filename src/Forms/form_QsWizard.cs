@@ -42,13 +42,10 @@ namespace UI.Forms
             m_btnCancel.Button.DialogResult = DialogResult.Cancel;
             m_btnOK.Button.DialogResult = DialogResult.OK;
 
-            foreach (string kind in ElementKinds)
-            {
-                m_clbItems.Items.Add(kind);
-            }
             // A library function is added by the name the Functions tree shows: the last part of
-            // its menu path.
-            foreach (string name in platformService.GetTreeViewMenus().Select(m => m.MenuNames.Split(':').Last()).Distinct())
+            // its menu path. An element kind the tree also lists is offered once.
+            foreach (string name in ElementKinds.Concat(platformService.GetTreeViewMenus().Select(m => m.MenuNames.Split(':').Last()))
+                .Distinct(StringComparer.OrdinalIgnoreCase))
             {
                 m_clbItems.Items.Add(name);
             }

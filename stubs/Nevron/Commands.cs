@@ -71,6 +71,10 @@ namespace Nevron.UI.WinForm.Controls
         {
             get { return m_properties; }
         }
+        public void Add(NCommand command)
+        {
+            m_commands.Add(command);
+        }
         public NCommand[] GetCommands()
         {
             return m_commands.ToArray();
