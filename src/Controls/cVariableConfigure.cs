@@ -32,7 +32,7 @@ namespace UI.Controls
             m_lblDataType.Text = _T("Data Type");
             m_lblScope.Text = _T("Scope");
             m_lblValueName.Text = _T("Value");
-            m_lblValue.Text = string.Empty;
+            m_lblValue.Text = variable.Value;
             m_title = _T("Configure");
 
             foreach (string t in DataTypes)

@@ -637,7 +637,7 @@ namespace UI.Controls
                 {
 
                     UI.Forms.form_TaskDialog frm = new UI.Forms.form_TaskDialog(_T("Delete ") + icon.IconType.DisplayName + " ?",
-                                                 _T("Do you want to delete ") + icon.IconType.DisplayName + " ?", 400, null);
+                                                 _T("Do you want to delete ") + icon.IconType.DisplayName + " ?", 400, new[] { TaskDialogButtons.Yes, TaskDialogButtons.No });
                     if (6 == frm.Show())
                     {
                         UxUtil.RemoveSystem(m_shellService, m_platformService, icon.IconType.DisplayName, icon.IconType.ElementGuid);

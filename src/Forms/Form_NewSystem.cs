@@ -49,6 +49,8 @@ namespace UI.Forms
             // shown as the error.
             m_lblError.Text = m_platformService.Validate(m_textbox, m_textbox.Text.Trim());
             m_btnOK.Enabled = m_lblError.Text == "" ? true : false;
+            // The inner button is the AcceptButton: disabled with it, Enter accepts no bad name.
+            m_btnOK.Button.Enabled = m_btnOK.Enabled;
         }
         public string Value
         {

@@ -267,7 +267,7 @@ namespace UI.Forms
 
                     }
                     activeDocument = this.DockManager.DocumentManager.Documents
-                                            .Where(d => d.Tag.ToString() == "parameter")
+                                            .Where(d => d.Tag.ToString() == "advanced")
                                             .FirstOrDefault();
                     if (activeDocument == null)
                     { 

@@ -39,12 +39,8 @@ namespace UI.Forms
                 e.Name,
                 e.ListName
             }).ToList();
-            if (m_dataGridView.Columns.Count > 1)
-            {
-                m_dataGridView.Columns[0].HeaderText = _T("Name");
-                m_dataGridView.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                m_dataGridView.Columns[1].HeaderText = _T("List");
-            }
+            m_colName.HeaderText = _T("Name");
+            m_colList.HeaderText = _T("List");
 
             // The proposed name is selected when it is a built-in list. Otherwise it becomes the
             // name of a new list, which shows the values of the user list of that name, if any.
@@ -131,6 +127,8 @@ namespace UI.Forms
             m_lblHeader = new System.Windows.Forms.Label();
             m_rbExisting = new System.Windows.Forms.RadioButton();
             m_dataGridView = new System.Windows.Forms.DataGridView();
+            m_colName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            m_colList = new System.Windows.Forms.DataGridViewTextBoxColumn();
             m_rbNew = new System.Windows.Forms.RadioButton();
             m_tbName = new System.Windows.Forms.TextBox();
             m_tbValues = new System.Windows.Forms.TextBox();
@@ -188,6 +186,8 @@ namespace UI.Forms
             // 
             m_dataGridView.AllowUserToAddRows = false;
             m_dataGridView.AllowUserToDeleteRows = false;
+            m_dataGridView.AutoGenerateColumns = false;
+            m_dataGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { m_colName, m_colList });
             m_dataGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             m_dataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             m_dataGridView.MultiSelect = false;
@@ -196,6 +196,19 @@ namespace UI.Forms
             m_dataGridView.RowHeadersVisible = false;
             m_dataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             m_dataGridView.TabIndex = 2;
+            // 
+            // m_colName
+            // 
+            m_colName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            m_colName.DataPropertyName = "Name";
+            m_colName.HeaderText = "Name";
+            m_colName.Name = "m_colName";
+            // 
+            // m_colList
+            // 
+            m_colList.DataPropertyName = "ListName";
+            m_colList.HeaderText = "List";
+            m_colList.Name = "m_colList";
             // 
             // m_rbNew
             // 
@@ -270,6 +283,8 @@ namespace UI.Forms
         private System.Windows.Forms.Label m_lblHeader;
         private System.Windows.Forms.RadioButton m_rbExisting;
         private System.Windows.Forms.DataGridView m_dataGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn m_colName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn m_colList;
         private System.Windows.Forms.RadioButton m_rbNew;
         private System.Windows.Forms.TextBox m_tbName;
         private System.Windows.Forms.TextBox m_tbValues;
