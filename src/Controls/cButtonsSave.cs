@@ -29,7 +29,7 @@ namespace UI.Controls
             
             m_grouper.HeaderItem.Text = _T("Name") + ":";
             m_obDone.Text = _T("Done");
-            m_cBtnDetails.Text = "<<" + _T("Details");
+            m_cBtnDetails.Text = ">> " + _T("Details");
             m_cBtnCancel.SetPreferences();
             m_cBtnDetails.SetPreferences();
             m_cBtnQ.SetPreferences();

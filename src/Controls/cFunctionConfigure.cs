@@ -308,6 +308,13 @@ namespace UI.Controls
              * free form.  In this case, they don't have names, so we come up with some semi-common names here.
              * The display is constructed with name first, so we use a int value to construct a unique name
              */
+            // The copy joins the function's parameters right after the one it copies, so it is
+            // saved and built in that place.
+            List<uxDtoVariable> parameters = m_function.Parameters.OrderBy(p => p.DisplayOrder).ToList();
+            parameters.Insert(parameters.FindIndex(p => p.Name == variable.Name) + 1, variable);
+            for (int i = 0; i < parameters.Count; i++)
+                parameters[i].DisplayOrder = i + 1;
+            m_function.Parameters = parameters;
             variable.Name = "Paramter" + m_customIndicatorParameterCount++;
             // index must be between 0 and the control count. Any exception is logged and not
             // rethrown.
@@ -315,7 +322,8 @@ namespace UI.Controls
             {
                 cParameterCustomIndicator parmControl = new cParameterCustomIndicator(m_shellService, m_platformService, variable, index, true, false)
                 {
-                    ParentControl = this
+                    ParentControl = this,
+                    ExtensionData = variable
                 };
                 parmControl.PName = variable.Name + ":";
                 parmControl.PValue = variable.Value;
@@ -377,6 +385,7 @@ namespace UI.Controls
                 {
                     this.Controls.Remove(control);
                     m_parmControls.Remove(control);
+                    m_function.Parameters.Remove(control.ExtensionData);
                     // The decrement lets the next inserted control reuse this number in its name.
                     m_customIndicatorParameterCount--;
                 }

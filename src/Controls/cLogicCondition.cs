@@ -580,14 +580,22 @@ namespace UI.Controls
         }
 
         /// <summary>
+        /// The operand typed in box; the grey placeholder is none.
+        /// </summary>
+        private static string Operand(TextBox box)
+        {
+            return box.Text == EnterOrChoose ? "" : box.Text.Trim();
+        }
+
+        /// <summary>
         /// Writes into the bound condition and then takes a new baseline, so Dirty reads false
         /// right after a save.
         /// </summary>
         public void SaveCondition()
         {
             m_condition.Operator = this.m_cbOperator.SelectedItem.ToString();
-            m_condition.RightOperand = this.m_tbRightValue.Text.Trim();
-            m_condition.LeftOperand = this.m_tbLeftValue.Text.Trim();
+            m_condition.RightOperand = Operand(this.m_tbRightValue);
+            m_condition.LeftOperand = Operand(this.m_tbLeftValue);
             m_condition.NextOperation = this.m_cbNext.SelectedItem.ToString();
             m_condition.NumOpenParenthesis = this.m_condition.NumOpenParenthesis;
             m_condition.NumCloseParenthesis = this.m_condition.NumCloseParenthesis;
@@ -600,8 +608,8 @@ namespace UI.Controls
         public void SaveCondition(uxDtoCondition condition)
         {
             condition.Operator = this.m_cbOperator.SelectedItem.ToString();
-            condition.RightOperand = this.m_tbRightValue.Text.Trim();
-            condition.LeftOperand = this.m_tbLeftValue.Text.Trim();
+            condition.RightOperand = Operand(this.m_tbRightValue);
+            condition.LeftOperand = Operand(this.m_tbLeftValue);
             condition.NextOperation = this.m_cbNext.SelectedItem.ToString();
             condition.NumOpenParenthesis = this.m_condition.NumOpenParenthesis;
             condition.NumCloseParenthesis = this.m_condition.NumCloseParenthesis;

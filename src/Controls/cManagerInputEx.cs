@@ -79,6 +79,8 @@ namespace UI.Controls
             // One tab per distinct category, in the order each category first appears by
             // DisplayOrder. Example: inputs ordered A, B, A give categories [A, B].
             m_categories = inputs.OrderBy(i => i.DisplayOrder).Select(i => i.ParmCategory).Distinct().ToList();
+            // A system without inputs still gets the "User" tab, so Add has a list to add to.
+            if (m_categories.Count == 0) m_categories.Add(string.Empty);
             m_TabControl.ImageList = m_shellService.Get(m_categories.ToArray());
             int x = 0;
             foreach (var category in m_categories)

@@ -183,7 +183,7 @@ namespace UI.Controls
             if (m_parent != null)
             {
                 var copyDto = UxUtil.Clone(m_platformService, m_parameter, "");
-                m_parent.InsertParameter(copyDto, m_index + 1);
+                m_parent.InsertParameter(copyDto, m_parent.ParmControls.IndexOf(this) + 1);
             }
             return;
         }
@@ -192,9 +192,9 @@ namespace UI.Controls
         {
             if (m_parent != null)
             {
-                // Removes by the index given at construction. The parent owns the ordering of all
-                // parameter panels.
-                m_parent.RemoveParameter(m_index);
+                // Removes this panel at its place now: panels added before it moved it. The parent
+                // owns the ordering of all parameter panels.
+                m_parent.RemoveParameter(m_parent.ParmControls.IndexOf(this));
             }
         }
 
@@ -559,11 +559,14 @@ namespace UI.Controls
 
         /// <summary>
         /// Persists the lock state as "True" or "False" under "locked". The constructor reads it
-        /// back case-insensitively.
+        /// back case-insensitively. The name and the type of the Edit layout are the parameter's.
         /// </summary>
         public override void Save()
         {
             UxUtil.AddNvp(ref m_parameter, "locked", m_rbLock.Checked.ToString());
+            m_parameter.Name = PName;
+            if (m_cbType.SelectedIndex >= 0)
+                m_parameter.DataType = m_cbType.Text;
         }
 
         public override bool IsParm { get { return true; } }

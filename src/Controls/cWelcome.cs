@@ -662,7 +662,15 @@ namespace UI.Controls
                 uxDtoHowTo howto = (rtl.Tag as uxDtoHowTo);
                 if (howto != null)
                 {
-                    m_platformService.OpenWebPage(howto.Link);
+                    // Without a browser to open it the link is logged, not a crash.
+                    try
+                    {
+                        m_platformService.OpenWebPage(howto.Link);
+                    }
+                    catch (Exception ex)
+                    {
+                        m_shellService.Log(ex);
+                    }
                 }
             }
         }
@@ -701,6 +709,8 @@ namespace UI.Controls
             {
                 Cursor.Current = Cursors.WaitCursor;
                 m_platformService.LoadJsonFile(fileName, true);
+                // The imported system shows among the recent ones at once.
+                RefreshIcons();
             }
             catch (Exception ex)
             {

@@ -107,7 +107,8 @@ namespace UI.Controls
                 }
                 else
                 {
-                    this.m_label.Text = s + @"<br><font face='Tahoma' color='black' size='8'>" + s + "</font></br>";
+                    // The text Init gave: display name, then the plain text in bold.
+                    this.m_label.Text = "<font face='Tahoma' color='black' size='8'>" + this.m_icontype.DisplayName + "</font><br><b>" + s + "</b></br>";
                 }
             }
         }

@@ -34,6 +34,9 @@ namespace UI.Forms
 
             m_dataGridView.ColumnHeaderMouseClick += m_dataGridView_ColumnHeaderMouseClick;
             m_dataGridView.CellClick += m_dataGridView_CellClick;
+            // The columns are made when the grid binds (after this constructor, and anew on each
+            // sort), so they are named and the guid hidden each time.
+            m_dataGridView.DataBindingComplete += (s, e) => nameColumns();
         }
 
         public string SystemGuid
@@ -100,7 +103,10 @@ namespace UI.Forms
                 s.ElementGuid
             })
             .OrderByDescending(s => s.TimeStamp).ToList();
+        }
 
+        private void nameColumns()
+        {
             if (m_dataGridView.Columns.Count > 0)
             {
                 m_dataGridView.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;

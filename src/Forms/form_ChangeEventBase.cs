@@ -60,6 +60,15 @@ namespace UI.Forms
             }
         }
         
+        /// <summary>
+        /// True while any tracked control differs from its baseline.
+        /// </summary>
+        protected bool AnyChanged()
+        {
+            string text = "";
+            return m_data.Keys.Any(c => GetControlText(c, ref text, false) && m_data[c] != text);
+        }
+
         public void AddValidatorException(Control control, ValidationException validationException)
         {
             // The first exception registered for a control wins; later calls for that control are

@@ -281,17 +281,13 @@ namespace UI.Forms
         private void ButtonOk_CommandClick(object sender, CommandEventArgs e)
         {
             // The result is OK for both commands. Only "Save" keeps the form open, through
-            // m_saveOnly.
-            DialogResult = DialogResult.OK;
-            if (e.Command.ToString() == "Save")
+            // m_saveOnly. It saves first: under Mono the close starts as the result is set.
+            m_saveOnly = e.Command.ToString() == "Save";
+            if (m_saveOnly)
             {
-                m_saveOnly = true;
                 SaveOnOk();
             }
-            else
-            {
-                m_saveOnly = false;
-            }
+            DialogResult = DialogResult.OK;
         }
 
         public void SaveOnOk(bool fromAi = false)

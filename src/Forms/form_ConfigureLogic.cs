@@ -113,12 +113,12 @@ namespace UI.Forms
         }
 
         /// <summary>
-        /// Dirty follows only the most recent report. A single reverted control clears it even if
-        /// other controls still differ.
+        /// Dirty while the report or any other control shows a change, so reverting one edit
+        /// keeps another.
         /// </summary>
         protected override void EchoChange(Control control, bool changed)
         {
-            Dirty = changed;
+            Dirty = changed || AnyChanged();
 
             UpdateForm(m_cButtons.TextValue);
         }

@@ -116,8 +116,8 @@ namespace UI.Forms
         // indicate something changed in the ui
         protected override void EchoChange(Control control, bool changed)
         {
-            // Update the dirty 
-            this.Dirty = changed;
+            // Dirty while any control shows a change, so reverting one edit keeps another
+            this.Dirty = changed || AnyChanged();
 
             // Update the form echo
             UpdateForm(_T("Loop"));

@@ -135,8 +135,8 @@ namespace UI.Forms
         }
         protected override void EchoChange(Control control, bool changed)
         {
-            // Dirty reflects only the control that raised this change.
-            Dirty = changed;
+            // Dirty while any control shows a change, so reverting one edit keeps another.
+            Dirty = changed || AnyChanged();
             UpdateForm(_T("Start"));
         }
         protected override void UpdateForm(string ename)

@@ -161,9 +161,10 @@ namespace UI.Forms
                 {
                     m_assign.ValueEntry.Enabled = true;
                     m_assign.ValueEntry.Value.Enabled = true;
-                    // Each time the Assignment tab becomes active, the entry is reset to the
-                    // stored m_variable.Value.
-                    m_assign.ValueEntry.Value.Text = m_variable.Value;
+                    // Coming back from void, the entry gets the stored m_variable.Value again; a
+                    // typed value is kept.
+                    if (m_assign.AssignedValue == "//void")
+                        m_assign.ValueEntry.Value.Text = m_variable.Value;
                     if (m_config.DataType.ToLower() == ("double") || m_config.DataType.ToLower() == ("integer"))
                     {
                         m_assign.OffsetEnableValue.Enabled = true;
@@ -220,7 +221,8 @@ namespace UI.Forms
         }
         protected override void EchoChange(Control control, bool changed)
         {
-            Dirty = changed;
+            // Dirty while any control shows a change, so reverting one edit keeps another.
+            Dirty = changed || AnyChanged();
             UpdateForm(m_cButtons.TextValue);
         }
         protected override void UpdateForm(string ename)

@@ -76,8 +76,10 @@ namespace Platform
 
             List<string> inputs = system.System.Parameters.Where(p => !p.DeleteFromModel).Select(p =>
                 (p.bOnInputList ? "input " : "") + p.DataType + " " + Identifier(p.Name, errors) + " = " + ValueOf(p, system.System.Name, errors) + ";").ToList();
-            List<string> variables = system.Elements.OfType<uxDtoVariable>().Select(v =>
-                v.DataType + " " + Identifier(v.Name, errors) + ";").Distinct().ToList();
+            // The variable dialog offers "integer" for MQL's int, and "void" for an element that
+            // holds no value: it is not declared.
+            List<string> variables = system.Elements.OfType<uxDtoVariable>().Where(v => v.DataType != "void").Select(v =>
+                (v.DataType == "integer" ? "int" : v.DataType) + " " + Identifier(v.Name, errors) + ";").Distinct().ToList();
             IEnumerable<List<string>> functions = system.Elements.OfType<uxDtoFunction>()
                 .Where(f => f.FunctionTypeType == "function-mql" && f.CodeType != "native-snippet" && !string.IsNullOrWhiteSpace(f.Code))
                 .Select(f => f.Code.Trim()).Distinct().Select(Lines);
@@ -109,6 +111,10 @@ namespace Platform
                     string name = string.IsNullOrWhiteSpace(function.LibraryFunctionName) ? function.Name : function.LibraryFunctionName;
                     lines.Add(pad + name + "(" + string.Join(", ", function.Parameters.OrderBy(p => p.DisplayOrder)
                         .Select(p => WithOffset(ValueOf(p, element.Name, errors), p.Offset))) + ");");
+                }
+                else if (element.Type == "variable" && variable != null && variable.DataType == "void")
+                {
+                    lines.Add(pad + ValueOf(variable, element.Name, errors));
                 }
                 else if (element.Type == "variable" && variable != null)
                 {

@@ -103,8 +103,9 @@ namespace Shell
         }
 
         /// <summary>
-        /// Opens the dialog of the element at index, or of a new element to append, on a copy;
-        /// OK puts the copy in the system and saves the system.
+        /// Opens the dialog of the element at index, or of a new element to append (index -1), on
+        /// a copy; OK, or "Save" under Done that keeps the dialog open, puts the copy in the
+        /// system and saves the system.
         /// </summary>
         bool EditElement(int index, uxDtoElement newElement)
         {
@@ -129,20 +130,31 @@ namespace Shell
                     f = new form_ConfigureVariable(this, m_platform, (uxDtoVariable)element, !isNew);
                     break;
             }
+            // "Save" sets OK and cancels the close.
+            f.FormClosing += (s, e) => { if (e.Cancel && f.DialogResult == DialogResult.OK) index = PutElement(f, index); };
             bool ok = f.ShowDialog(this) == DialogResult.OK;
             if (ok)
-            {
-                if (f is form_ConfigureStart)
-                    m_platform.OptionsSave(((form_ConfigureStart)f).OptionControls.Select(c => c.Option));
-                if (isNew)
-                    OpenSystem.Elements.Add(f.ExtensionData);
-                else
-                    OpenSystem.Elements[index] = f.ExtensionData;
-                m_platform.SaveSystem();
-                ShowSystem();
-            }
+                PutElement(f, index);
             f.Dispose();
             return ok;
+        }
+
+        /// <summary>
+        /// Puts a copy of the dialog's element at index, or appends it when index is -1, saves the
+        /// system and returns the element's index.
+        /// </summary>
+        int PutElement(form_ConfigureBase f, int index)
+        {
+            if (f is form_ConfigureStart)
+                m_platform.OptionsSave(((form_ConfigureStart)f).OptionControls.Select(c => c.Option));
+            uxDtoElement element = m_platform.Clone(f.ExtensionData, f.ExtensionData.ElementGuid);
+            if (index < 0)
+                OpenSystem.Elements.Add(element);
+            else
+                OpenSystem.Elements[index] = element;
+            m_platform.SaveSystem();
+            ShowSystem();
+            return OpenSystem.Elements.IndexOf(element);
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace Shell
             AddMenu(system, "Inputs", (s, e) => EditInputs());
             AddMenu(system, "Link number", (s, e) => MoveElement());
             AddMenu(system, "Build", (s, e) => Build());
-            AddMenu(system, "Run Functional Tests", (s, e) => UI.UxUtil.ExecuteFunctionalTest(this, m_platform));
+            AddMenu(system, "Run Functional Tests", (s, e) => RunFunctionalTests());
             ToolStripMenuItem tools = AddMenu(null, "Tools", null);
             AddMenu(tools, "Settings", (s, e) => EditOptions());
             AddMenu(tools, "Language", (s, e) => ChooseLanguage());
@@ -258,7 +258,15 @@ namespace Shell
 
         public void ShowHelp(string topic)
         {
-            m_platform.OpenWebPage(m_platform.GetOptionValue("HelpUrl") + topic);
+            // Without a browser to open it the page is logged, not a crash.
+            try
+            {
+                m_platform.OpenWebPage(m_platform.GetOptionValue("HelpUrl") + topic);
+            }
+            catch (Exception ex)
+            {
+                Log(ex);
+            }
         }
 
         public AiResponse AiPromptRequest(AiRequest request)
@@ -300,6 +308,16 @@ namespace Shell
         public T GetExtension<T>(string name)
         {
             return (T)(object)m_extensions[name]();
+        }
+
+        /// <summary>
+        /// Each test's system is deleted after closing it showed the Welcome page, so the page
+        /// lists the recent systems anew at the end.
+        /// </summary>
+        void RunFunctionalTests()
+        {
+            UI.UxUtil.ExecuteFunctionalTest(this, m_platform);
+            ((cWelcome)m_dockManager.DocumentManager.Documents.First(d => "welcome".Equals(d.Tag)).Client).RefreshIcons();
         }
 
         void EditOptions()

@@ -45,14 +45,22 @@ namespace UI.Tests
         {
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int next = 0;
+            string unexpected = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
-                if (form == null || next >= answers.Length)
+                if (form == null)
                     return;
                 seen.Add(form);
-                answers[next++](form);
+                // A dialog no answer expects is closed, so the test fails instead of hanging.
+                if (next >= answers.Length)
+                {
+                    unexpected = form.Text;
+                    form.Close();
+                }
+                else
+                    answers[next++](form);
             };
             timer.Start();
             try
@@ -63,6 +71,7 @@ namespace UI.Tests
             {
                 timer.Dispose();
             }
+            Assert.Null(unexpected);
             Assert.Equal(answers.Length, next);
         }
 

@@ -1,13 +1,22 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Nevron.UI.WinForm.Controls;
 using UI.Controls;
 using UI.Forms;
+using UxDto;
 using Xunit;
 
 namespace UI.Tests
 {
+    /// <summary>
+    /// The Welcome page jobs (issue 7) through the real shell and platform.
+    /// </summary>
     public class WelcomeTests
     {
         static cWelcomeIcon Icon(TestShell t, Func<cWelcomeIcon, bool> match)
@@ -15,9 +24,90 @@ namespace UI.Tests
             return TestShell.Find<cWelcomeIcon>(t.Shell, match);
         }
 
+        static cWelcomeIcon Icon(TestShell t, string name)
+        {
+            return Icon(t, i => i.IconType.Name == name);
+        }
+
         static void Click(cWelcomeIcon icon, MouseButtons button = MouseButtons.Left)
         {
             TestShell.Raise(icon.m_label, "OnMouseClick", new MouseEventArgs(button, 1, 5, 5, 0));
+        }
+
+        static cWelcome Welcome(TestShell t)
+        {
+            return TestShell.Find<cWelcome>(t.Shell);
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control inner in All(child))
+                    yield return inner;
+            }
+        }
+
+        /// <summary>
+        /// The names on the recent-system tiles, in the order they are placed.
+        /// </summary>
+        static string[] Recent(TestShell t)
+        {
+            return All(Welcome(t)).OfType<cWelcomeIcon>().Where(i => !string.IsNullOrEmpty(i.IconType.ElementGuid))
+                .Select(i => i.IconType.Name).ToArray();
+        }
+
+        /// <summary>
+        /// The stored systems' names, sorted.
+        /// </summary>
+        static string[] Stored(TestShell t)
+        {
+            return t.Platform.GetLatestSystem(100).Select(s => s.Name).OrderBy(n => n).ToArray();
+        }
+
+        /// <summary>
+        /// Selects the Welcome tab as the user's click on it would, which refreshes the page.
+        /// </summary>
+        static void ShowWelcome(TestShell t)
+        {
+            TabControl tabs = TestShell.Find<TabControl>(t.Shell, c => c.TabPages.OfType<WelcomeDocument>().Any());
+            tabs.SelectedTab = tabs.TabPages.OfType<WelcomeDocument>().First();
+        }
+
+        static void Menu(TestShell t, params string[] path)
+        {
+            ToolStripItemCollection items = TestShell.Find<MenuStrip>(t.Shell).Items;
+            ToolStripMenuItem item = null;
+            foreach (string text in path)
+            {
+                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == text);
+                items = item.DropDownItems;
+            }
+            item.PerformClick();
+        }
+
+        static void ClickOk(Form f)
+        {
+            TestShell.Raise(TestShell.Find<cButtonRound>(f, b => b.Text.Trim() == "OK"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+        }
+
+        static void PressEnter(Control control)
+        {
+            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { Keys.Enter });
+        }
+
+        /// <summary>
+        /// A system file as the program stores it, under the test's data folder; the system itself
+        /// is not kept.
+        /// </summary>
+        static string Export(TestShell t, string name)
+        {
+            string guid = t.Platform.CreateSystem(name).System.ElementGuid;
+            string file = Path.Combine(t.Dir, name + ".json");
+            File.Copy(Path.Combine(t.Dir, "systems", guid + ".json"), file);
+            t.Platform.DeleteSystem(guid);
+            return file;
         }
 
         [Fact]
@@ -25,13 +115,213 @@ namespace UI.Tests
         {
             using (var t = new TestShell())
             {
-                TestShell.Answer(() => Click(Icon(t, i => i.IconType.Name == "eabuilder")), f =>
+                TestShell.Answer(() => Click(Icon(t, "eabuilder")), f =>
                 {
                     TestShell.Find<TextBox>(f).Text = "Alpha";
-                    TestShell.Raise(TestShell.Find<cButtonRound>(f, b => b.Text.Trim() == "OK"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    ClickOk(f);
                 });
                 Assert.Equal("Alpha", t.Shell.SelectedSystemName);
                 Assert.Equal(new[] { "Alpha" }, t.Platform.GetLatestSystem(10).Select(s => s.Name));
+            }
+        }
+
+        [Fact]
+        public void NewSystemRefusesAnEmptyOrTakenNameByOkAndByEnter()
+        {
+            using (var t = new TestShell())
+            {
+                t.Platform.CreateSystem("Alpha");
+                var refused = new List<bool>();
+                TestShell.Answer(() => Menu(t, "File", "New System"), f =>
+                {
+                    TextBox box = TestShell.Find<TextBox>(f);
+                    cButtonRound ok = TestShell.Find<cButtonRound>(f, b => b.Text.Trim() == "OK");
+                    foreach (string name in new[] { "", "alpha" })
+                    {
+                        box.Text = name;
+                        ClickOk(f);
+                        PressEnter(box);
+                        refused.Add(!ok.Enabled && !ok.Button.Enabled && f.DialogResult == DialogResult.None);
+                    }
+                    box.Text = "Beta";
+                    PressEnter(box);
+                });
+                Assert.Equal(new[] { true, true }, refused);
+                Assert.Equal("Beta", t.Shell.SelectedSystemName);
+                Assert.Equal(new[] { "Alpha", "Beta" }, Stored(t));
+            }
+        }
+
+        [Fact]
+        public void RecentTilesAppearNewestFirstAfterARefreshAndOpenTheirSystem()
+        {
+            using (var t = new TestShell())
+            {
+                t.Platform.CreateSystem("A");
+                t.Shell.LoadSystem(t.Platform.CreateSystem("B").System.ElementGuid);
+                ShowWelcome(t);
+                Assert.Equal(new[] { "B", "A" }, Recent(t));
+
+                Click(Icon(t, "A"));
+                Assert.Equal("A", t.Shell.SelectedSystemName);
+            }
+        }
+
+        [Fact]
+        public void OpenSystemListsTheTenLatestAndOpensOnlyTheClickedRow()
+        {
+            using (var t = new TestShell())
+            {
+                // With no system stored, Open asks for a new one instead.
+                bool askedNew = false;
+                TestShell.Answer(() => Menu(t, "File", "Open System"), f =>
+                {
+                    askedNew = f is form_NewSystem;
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Assert.True(askedNew);
+                Assert.Empty(Stored(t));
+
+                for (int i = 1; i <= 11; i++)
+                    t.Platform.CreateSystem("S" + i);
+                t.Platform.CloseSystem();
+                string[] listed = null, columns = null;
+                string afterOkAlone = null;
+                TestShell.Answer(() =>
+                {
+                    Menu(t, "File", "Open System");
+                    afterOkAlone = t.Shell.SelectedSystemName;
+                    Menu(t, "File", "Open System");
+                },
+                f => TestShell.Click(f, "OK"),
+                f =>
+                {
+                    DataGridView grid = TestShell.Find<DataGridView>(f);
+                    columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+                    listed = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Name"].Value.ToString()).ToArray();
+                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 2) });
+                    TestShell.Click(f, "OK");
+                });
+                Assert.Equal("", afterOkAlone);
+                Assert.Equal(new[] { "System Name", "Last Modified" }, columns);
+                Assert.Equal(Enumerable.Range(2, 10).Reverse().Select(i => "S" + i), listed);
+                Assert.Equal("S9", t.Shell.SelectedSystemName);
+            }
+        }
+
+        [Fact]
+        public void SystemFilesAreImportedByDropAndBySelectFile()
+        {
+            using (var t = new TestShell())
+            {
+                string bad = Path.Combine(t.Dir, "bad.json"), one = Export(t, "One"), two = Export(t, "Two");
+                File.WriteAllText(bad, "not a system");
+                Click(Icon(t, "newea"));
+
+                // A bad file does not stop the next one.
+                var data = new DataObject(DataFormats.FileDrop, new[] { bad, one });
+                TestShell.Raise(TestShell.Find<NGrouper>(Welcome(t), g => g.Name == "m_gDropArea"), "OnDragDrop",
+                    new DragEventArgs(data, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+                Assert.Equal(new[] { "One" }, Stored(t));
+                Assert.Equal(new[] { "One" }, Recent(t));
+
+                TestShell.Answer(() => TestShell.Click(Welcome(t), "Select System File"), f =>
+                {
+                    // Mono's file dialog: the empty combo box is the file name.
+                    TestShell.Find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = two;
+                    TestShell.Click(f, "Open");
+                });
+                Assert.Equal(new[] { "One", "Two" }, Stored(t));
+                Assert.Equal(new[] { "Two", "One" }, Recent(t));
+            }
+        }
+
+        [Fact]
+        public void DeleteAsksYesOrNoAndDeletingTheOpenSystemClosesIt()
+        {
+            using (var t = new TestShell())
+            {
+                string a = t.Platform.CreateSystem("A").System.ElementGuid;
+                t.Platform.CreateSystem("B");
+                t.Shell.LoadSystem(a);
+                ShowWelcome(t);
+
+                string[] buttons = null;
+                TestShell.Answer(() => Click(Icon(t, "B"), MouseButtons.Right), f =>
+                {
+                    buttons = f.Controls.OfType<Button>().Select(b => b.Text).OrderBy(s => s).ToArray();
+                    TestShell.Click(f, "No");
+                });
+                Assert.Equal(new[] { "No", "Yes" }, buttons);
+                Assert.Equal(new[] { "A", "B" }, Stored(t));
+
+                TestShell.Answer(() => Click(Icon(t, "B"), MouseButtons.Right), f => TestShell.Click(f, "Yes"));
+                Assert.Equal(new[] { "A" }, Stored(t));
+                Assert.Equal(new[] { "A" }, Recent(t));
+                Assert.Equal("A", t.Shell.SelectedSystemName);
+
+                TestShell.Answer(() => Click(Icon(t, "A"), MouseButtons.Right), f => TestShell.Click(f, "Yes"));
+                Assert.Empty(Stored(t));
+                Assert.Empty(Recent(t));
+                Assert.Equal("", t.Shell.SelectedSystemName);
+                TabControl tabs = TestShell.Find<TabControl>(t.Shell, c => c.TabPages.OfType<WelcomeDocument>().Any());
+                Assert.Equal(new[] { "welcome" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Tag));
+            }
+        }
+
+        /// <summary>
+        /// No browser is launched: xdg-open, which OpenWebPage starts on Linux, is missing at first
+        /// and then a script that writes down the link it was given.
+        /// </summary>
+        [Fact]
+        public void HowToLinkClickOpensItsLinkOrLogsThatItCannot()
+        {
+            using (var t = new TestShell())
+            {
+                string bin = Path.Combine(t.Dir, "bin"), none = Path.Combine(t.Dir, "none"), opened = Path.Combine(t.Dir, "opened.txt");
+                Directory.CreateDirectory(bin);
+                Directory.CreateDirectory(none);
+                File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
+                Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+                List<uxDtoHowTo> howTos = t.Platform.GetHowTos();
+                Action<uxDtoHowTo> click = h => TestShell.Raise(TestShell.Find<NRichTextLabel>(Welcome(t), l => l.Text == h.Title), "OnClick", EventArgs.Empty);
+                string path = Environment.GetEnvironmentVariable("PATH");
+                try
+                {
+                    Environment.SetEnvironmentVariable("PATH", none);
+                    click(howTos[0]);
+                    Assert.Single(TestShell.Find<ListView>(t.Shell).Items);
+
+                    Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                    howTos.ForEach(click);
+                    for (int i = 0; i < 100 && (!File.Exists(opened) || File.ReadAllLines(opened).Length < howTos.Count); i++)
+                        Thread.Sleep(50);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
+                Assert.Equal(howTos.Select(h => h.Link).OrderBy(l => l), File.ReadAllLines(opened).OrderBy(l => l));
+            }
+        }
+
+        [Fact]
+        public void NewSystemAndNewWizardSwitchShowTheirPartAndEnableEachOther()
+        {
+            using (var t = new TestShell())
+            {
+                string wizardText = Icon(t, "newwizard").m_label.Text;
+                NGrouper drop = TestShell.Find<NGrouper>(Welcome(t), g => g.Name == "m_gDropArea");
+                Func<bool[]> state = () => new[] { drop.Visible, Icon(t, "eabuilder").Visible, Icon(t, "eawizard").Visible,
+                    Icon(t, "newea").Enabled, Icon(t, "newwizard").Enabled };
+
+                Click(Icon(t, "newea"));
+                Assert.Equal(new[] { true, true, false, false, true }, state());
+                // The tile enabled again reads as it did at first.
+                Assert.Equal(wizardText, Icon(t, "newwizard").m_label.Text);
+
+                Click(Icon(t, "newwizard"));
+                Assert.Equal(new[] { false, false, true, true, false }, state());
             }
         }
     }
