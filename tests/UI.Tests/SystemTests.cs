@@ -309,6 +309,34 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void AConditionAddedToAStoredLogicEnablesDoneAndIsSaved()
+        {
+            using (var t = Open("logic"))
+            {
+                Edit(t, 1, f =>
+                {
+                    var condition = TestShell.Find<cLogicCondition>(f);
+                    condition.LeftOperand.Text = "Bid";
+                    condition.RightOperand.Text = "Ask";
+                    Done(f);
+                });
+                Edit(t, 1, f =>
+                {
+                    var condition = TestShell.Find<cLogicCondition>(f);
+                    Assert.False(TestShell.Find<Button>(f, b => b.Text == "Done").Enabled);
+                    TestShell.Find<cLogicConfigure>(f).ActiveControl = condition;
+                    TestShell.Raise(condition.AddButton, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    var added = TestShell.Find<cLogicCondition>(f, c => c != condition);
+                    Assert.True(TestShell.Find<Button>(f, b => b.Text == "Done").Enabled);
+                    added.LeftOperand.Text = "High";
+                    added.RightOperand.Text = "Low";
+                    Done(f);
+                });
+                Assert.Equal(new[] { "Bid", "High" }, Stored(t).Elements[1].Conditions.Select(c => c.LeftOperand));
+            }
+        }
+
+        [Fact]
         public void VariableDialogSavesNameTypeAndValue()
         {
             using (var t = Open("variable"))
