@@ -28,7 +28,7 @@ namespace ShellInterface
 
         // Opens the stored system with this guid.
         void LoadSystem(string systemGuid);
-        // Creates and opens a new system named name; system, when given, is its content.
+        // Creates and opens a new system named name; the callers pass null for system.
         void LoadSystem(string name, UxDto.uxDtoFunction system);
         void RemoveSystem(string name, string guid);
         void CloseSystem(bool noPrompt);
