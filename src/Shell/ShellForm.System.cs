@@ -118,7 +118,7 @@ namespace Shell
                     f = new form_ConfigureStart(this, m_platform, element);
                     break;
                 case "function":
-                    f = new form_ConfigureFunction(this, m_platform, (uxDtoFunction)element, isNew);
+                    f = new form_ConfigureFunction(this, m_platform, (uxDtoFunction)element, isNew, m_platform.GetOptionValue("Admin").ToLower() == "true");
                     break;
                 case "logic":
                     f = new form_ConfigureLogic(this, m_platform, element, isNew);

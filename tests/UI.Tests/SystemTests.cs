@@ -471,10 +471,10 @@ namespace UI.Tests
         [Fact]
         public void AdminPlacesAFunctionInTheTreeMenu()
         {
-            using (var t = Open())
+            using (var t = Open("Alert"))
             {
-                var function = (uxDtoFunction)t.Platform.NewElement("Alert");
-                Answer(() => new form_ConfigureFunction(t.Shell, t.Platform, function, false, true).ShowDialog(), f =>
+                t.Platform.OptionsSave(new[] { new uxDtoOption { Name = "Admin", Value = "true" } });
+                Edit(t, 1, f =>
                 {
                     var tree = TestShell.Find<NTreeViewEx>(TestShell.Find<cFunctionConfigureTreeMenu>(f));
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Candles").Nodes[0];
@@ -482,6 +482,7 @@ namespace UI.Tests
                     TestShell.Raise(tree, "OnMouseLeave", EventArgs.Empty);
                     Done(f);
                 });
+                var function = Stored(t).Elements[1];
                 Assert.Equal(new[] { "Candles", "fnCandleClosedHigh" }, function.DisplayInfoes.OrderBy(d => d.DisplayOrder).Select(d => d.TreeviewMenuPath));
                 Assert.Equal(3, function.DisplayInfoes.Last().IconIndexMedium);
             }
