@@ -244,13 +244,13 @@ namespace Platform
 
         /// <summary>
         /// "" when valid. The system name box ("m_textbox" of the New System dialog and the wizard)
-        /// must hold a legal, unused file name; the Choose dialog's box is never refused; other
-        /// text boxes must not be blank.
+        /// must hold a legal, unused file name; a dialog that turns DoValidation off (Choose) is
+        /// never refused; other text boxes must not be blank.
         /// </summary>
         public string Validate(Control control, string text)
         {
-            Form form = control.FindForm();
-            if (form != null && form.GetType().Name == "form_Choose")
+            UI.Forms.form_ConfigureBase form = control.FindForm() as UI.Forms.form_ConfigureBase;
+            if (form != null && !form.DoValidation)
                 return "";
             if (control.Name == "m_textbox")
             {

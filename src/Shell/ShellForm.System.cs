@@ -53,7 +53,7 @@ namespace Shell
                 CloseDocument(m_systemDoc);
             m_systemDoc = null;
             m_platform.CloseSystem();
-            ShowDocument(m_dockManager.DocumentManager.Documents.First());
+            ShowDocument(Welcome);
         }
 
         public void RemoveSystem(string name, string guid)
@@ -107,7 +107,7 @@ namespace Shell
         /// a copy; OK, or "Save" under Done that keeps the dialog open, puts the copy in the
         /// system and saves the system.
         /// </summary>
-        bool EditElement(int index, uxDtoElement newElement)
+        void EditElement(int index, uxDtoElement newElement)
         {
             uxDtoElement element = newElement ?? m_platform.Clone(OpenSystem.Elements[index], OpenSystem.Elements[index].ElementGuid);
             bool isNew = newElement != null;
@@ -132,11 +132,9 @@ namespace Shell
             }
             // "Save" sets OK and cancels the close.
             f.FormClosing += (s, e) => { if (e.Cancel && f.DialogResult == DialogResult.OK) index = PutElement(f, index); };
-            bool ok = f.ShowDialog(this) == DialogResult.OK;
-            if (ok)
+            if (f.ShowDialog(this) == DialogResult.OK)
                 PutElement(f, index);
             f.Dispose();
-            return ok;
         }
 
         /// <summary>
@@ -174,7 +172,6 @@ namespace Shell
                 position = Math.Max(1, Math.Min(position, OpenSystem.Elements.Count + 1));
                 OpenSystem.Elements.Insert(position - 1, element);
                 m_platform.SaveSystem();
-                m_elements.SelectedIndex = -1;
                 ShowSystem();
                 m_elements.SelectedIndex = position - 1;
             }

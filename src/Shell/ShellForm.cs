@@ -101,8 +101,6 @@ namespace Shell
             UpdateTexts();
         }
 
-        public PlatformService Platform { get { return m_platform; } }
-
         ToolStripMenuItem AddMenu(ToolStripMenuItem parent, string text, EventHandler click)
         {
             var item = new ToolStripMenuItem();
@@ -137,11 +135,10 @@ namespace Shell
             m_errors.Columns[1].Text = _T("Source");
             m_errors.Columns[2].Text = _T("Message");
 
-            NUIDocument welcome = m_dockManager.DocumentManager.Documents.FirstOrDefault(d => "welcome".Equals(d.Tag));
-            if (welcome != null)
-                CloseDocument(welcome);
+            if (Welcome != null)
+                CloseDocument(Welcome);
             new cWelcome(this, m_platform, m_dockManager.DocumentManager, true);
-            ShowDocument(m_dockManager.DocumentManager.Documents.First(d => "welcome".Equals(d.Tag)));
+            ShowDocument(Welcome);
             if (m_systemDoc != null)
                 ShowSystem();
         }
@@ -149,6 +146,11 @@ namespace Shell
         string _T(string text)
         {
             return m_platform._T(text);
+        }
+
+        NUIDocument Welcome
+        {
+            get { return m_dockManager.DocumentManager.Documents.FirstOrDefault(d => "welcome".Equals(d.Tag)); }
         }
 
         void CloseDocument(NUIDocument document)
@@ -311,13 +313,13 @@ namespace Shell
         }
 
         /// <summary>
-        /// Each test's system is deleted after closing it showed the Welcome page, so the page
-        /// lists the recent systems anew at the end.
+        /// Each test's system is deleted after closing it showed the Welcome page, so the page,
+        /// shown again, lists the recent systems anew at the end.
         /// </summary>
         void RunFunctionalTests()
         {
             UI.UxUtil.ExecuteFunctionalTest(this, m_platform);
-            ((cWelcome)m_dockManager.DocumentManager.Documents.First(d => "welcome".Equals(d.Tag)).Client).RefreshIcons();
+            ShowDocument(Welcome);
         }
 
         void EditOptions()
