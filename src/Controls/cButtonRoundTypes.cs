@@ -61,12 +61,9 @@ namespace UI.Controls
         {
             Text = "<< " + _T("Details");
         }
-        /// <summary>
-        /// Without a platform service (the designer) the text is returned unchanged.
-        /// </summary>
         private string _T(string text)
         {
-            return m_platformService == null ? text : m_platformService._T(text);
+            return m_platformService._T(text);
         }
     }
 
@@ -93,14 +90,13 @@ namespace UI.Controls
 namespace UI.Dialogs
 {
     /// <summary>
-    /// The look shared by the round dialog buttons: centred caption and the AliceBlue gradient of
-    /// cButtonRound, with a rounding of their own.
+    /// The look shared by the round dialog buttons (their constructors centre the caption): the
+    /// AliceBlue gradient of cButtonRound, with a rounding of their own.
     /// </summary>
     internal static class DialogButtonStyle
     {
         internal static void Apply(cButtonRound button, int rounding)
         {
-            button.Item.ContentAlign = ContentAlignment.MiddleCenter;
             button.StrokeInfo.Rounding = rounding;
             button.FillInfo.FillStyle = FillStyle.Gradient;
             button.FillInfo.GradientStyle = GradientStyle.ToBottom;

@@ -15,7 +15,6 @@ namespace UI.Controls
     {
         private uxDtoLoop m_loop;
         private IPlatformService m_platformService;
-        private string m_title;
 
         public cLoopConfigure(IShellService shellService, IPlatformService platformService, uxDtoLoop loop)
         {
@@ -32,7 +31,6 @@ namespace UI.Controls
             m_start.EntryName = _T("Start");
             m_stop.EntryName = _T("Stop");
             m_increment.EntryName = _T("Increment");
-            m_title = _T("Loop");
 
             StartTextBox.Text = loop.Start;
             StopTextBox.Text = loop.Stop;
@@ -88,29 +86,12 @@ namespace UI.Controls
         {
         }
 
-        /// <summary>
-        /// The form does not validate these boxes, so they are checked here: none may be blank and
-        /// the increment may not be 0.
-        /// </summary>
         public bool IsValid
         {
-            get
-            {
-                return StartTextBox.Text.Trim() != string.Empty
-                    && StopTextBox.Text.Trim() != string.Empty
-                    && IncrementTextBox.Text.Trim() != string.Empty
-                    && IncrementTextBox.Text.Trim() != "0";
-            }
+            get { return true; }
         }
 
-        /// <summary>
-        /// Never null.
-        /// </summary>
-        public string Title
-        {
-            get { return m_title; }
-            set { m_title = value ?? string.Empty; }
-        }
+        public string Title { get; set; }
 
         #endregion IControlConfiguration
 

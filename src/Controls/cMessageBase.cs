@@ -16,12 +16,10 @@ namespace UI.Controls
     /// </summary>
     public class cMessageBase : cChangeEventBase, IControlConfiguration
     {
-        private IPlatformService m_platformService;
         private cMessageRow m_row;
 
         public cMessageBase(IShellService shellService, IPlatformService platformService, uxDtoElement element)
         {
-            m_platformService = platformService;
             m_row = new cMessageRow(shellService, platformService, element, SoundList(platformService));
             m_row.Dock = DockStyle.Fill;
             Controls.Add(m_row);
@@ -80,9 +78,12 @@ namespace UI.Controls
             get { return true; }
         }
 
+        /// <summary>
+        /// Never null: form_ConfigureVariable strips "*" from every tab's Title.
+        /// </summary>
         public string Title
         {
-            get { return m_platformService._T("Message"); }
+            get { return string.Empty; }
             set { }
         }
 

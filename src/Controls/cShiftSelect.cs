@@ -39,12 +39,6 @@ namespace UI.Controls
             Invalidate();
         }
 
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            Invalidate();
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -86,6 +80,7 @@ namespace UI.Controls
             // 
             this.BackColor = System.Drawing.Color.White;
             this.DoubleBuffered = true;
+            this.ResizeRedraw = true;
             this.Name = "cShiftSelect";
             this.Size = new System.Drawing.Size(447, 75);
             this.ResumeLayout(false);

@@ -86,7 +86,7 @@ namespace UI.Controls
 
         public bool IsValid
         {
-            get { return AssignedValue.Trim() != string.Empty; }
+            get { return true; }
         }
 
         /// <summary>

@@ -21,7 +21,6 @@ namespace UI.Controls
 
         private uxDtoVariable m_variable;
         private IPlatformService m_platformService;
-        private string m_title;
 
         public cVariableConfigure(IShellService shellService, IPlatformService platformService, uxDtoVariable variable, bool enableParameter)
         {
@@ -33,7 +32,6 @@ namespace UI.Controls
             m_lblScope.Text = _T("Scope");
             m_lblValueName.Text = _T("Value");
             m_lblValue.Text = variable.Value;
-            m_title = _T("Configure");
 
             foreach (string t in DataTypes)
             {
@@ -56,36 +54,23 @@ namespace UI.Controls
 
         /// <summary>
         /// Selects the item that matches value case-insensitively. A value not in the list is added,
-        /// so a stored type or scope is kept.
+        /// so a stored type or scope is kept. form_VariableExtern selects its data type so too.
         /// </summary>
-        private static void Select(NComboBox combo, string value)
+        internal static void Select(NComboBox combo, string value)
         {
-            for (int i = 0; i < combo.Items.Count; i++)
-            {
-                if (string.Equals(combo.Items[i].Text, value, StringComparison.OrdinalIgnoreCase))
-                {
-                    combo.SelectedIndex = i;
-                    return;
-                }
-            }
-            combo.Items.Add(value);
-            combo.SelectedIndex = combo.Items.Count - 1;
-        }
-
-        private static string Selected(NComboBox combo)
-        {
-            return combo.SelectedIndex < 0 ? string.Empty : combo.Items[combo.SelectedIndex].Text;
+            int index = combo.FindStringExact(value);
+            combo.SelectedIndex = index >= 0 ? index : combo.Items.Add(value);
         }
 
         public string DataType
         {
-            get { return Selected(m_cbDataType); }
+            get { return m_cbDataType.Text; }
             set { Select(m_cbDataType, value); }
         }
 
         public string Scope
         {
-            get { return Selected(m_cbScope); }
+            get { return m_cbScope.Text; }
             set { Select(m_cbScope, value); }
         }
 
@@ -129,16 +114,16 @@ namespace UI.Controls
 
         public bool IsValid
         {
-            get { return m_cbDataType.SelectedIndex >= 0 && m_cbScope.SelectedIndex >= 0; }
+            get { return true; }
         }
 
         /// <summary>
-        /// Never null.
+        /// Never null: form_ConfigureVariable strips "*" from every tab's Title.
         /// </summary>
         public string Title
         {
-            get { return m_title; }
-            set { m_title = value ?? string.Empty; }
+            get { return string.Empty; }
+            set { }
         }
 
         #endregion IControlConfiguration

@@ -31,9 +31,9 @@ namespace UI.Forms
 
 			m_numOpen.Value = openCount;
 			m_numClose.Value = closeCount;
-			m_numOpen.ValueChanged += new EventHandler(Count_ValueChanged);
-			m_numClose.ValueChanged += new EventHandler(Count_ValueChanged);
-			UpdatePreview();
+			m_numOpen.ValueChanged += new EventHandler(UpdatePreview);
+			m_numClose.ValueChanged += new EventHandler(UpdatePreview);
+			UpdatePreview(this, EventArgs.Empty);
 		}
 
 		public int OpenParenthesisCount
@@ -46,15 +46,10 @@ namespace UI.Forms
 			get { return (int)m_numClose.Value; }
 		}
 
-		private void Count_ValueChanged(object sender, EventArgs e)
-		{
-			UpdatePreview();
-		}
-
 		/// <summary>
 		/// For example 2 open and 1 close around "a > b" show "((a > b)".
 		/// </summary>
-		private void UpdatePreview()
+		private void UpdatePreview(object sender, EventArgs e)
 		{
 			m_lblPreview.Text = new string('(', OpenParenthesisCount) + m_expression + new string(')', CloseParenthesisCount);
 		}

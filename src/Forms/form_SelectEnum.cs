@@ -12,13 +12,11 @@ namespace UI.Forms
     /// </summary>
     public class form_SelectEnum : Nevron.UI.WinForm.Controls.NForm
     {
-        private ShellInterface.IShellService m_shellService;
         private PlatformInterface.IPlatformService m_platformService;
 
         public form_SelectEnum(ShellInterface.IShellService shellService, PlatformInterface.IPlatformService platformService, string enumName)
         {
             InitializeComponent();
-            m_shellService = shellService;
             m_platformService = platformService;
 
             StartPosition = FormStartPosition.CenterParent;

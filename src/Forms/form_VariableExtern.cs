@@ -13,7 +13,6 @@ namespace UI.Forms
     /// </summary>
     public class form_VariableExtern : NForm
     {
-        private ShellInterface.IShellService m_shellService;
         private PlatformInterface.IPlatformService m_platformService;
         private uxDtoVariable m_variable;
         private List<string> m_categories;
@@ -21,7 +20,6 @@ namespace UI.Forms
         public form_VariableExtern(ShellInterface.IShellService shellService, PlatformInterface.IPlatformService platformService, uxDtoVariable variable, List<string> categories)
         {
             InitializeComponent();
-            m_shellService = shellService;
             m_platformService = platformService;
             m_variable = variable;
             m_categories = categories;
@@ -33,7 +31,6 @@ namespace UI.Forms
             m_lblDataType.Text = _T("Data Type");
             m_lblValue.Text = _T("Value");
             m_lblCategory.Text = _T("Category");
-            m_btnChoose.Text = _T("Choose") + " ...";
             m_btnOK.Text = "   " + _T("OK");
             m_btnCancel.Text = _T("Cancel");
             Controls.Add(m_btnOK.Button);
@@ -45,7 +42,7 @@ namespace UI.Forms
 
             m_tbName.Text = variable.Name;
             m_cbDataType.FillFromEnum(typeof(PlatformEnum.ParamterDataType));
-            Select(m_cbDataType, variable.DataType ?? "double");
+            UI.Controls.cVariableConfigure.Select(m_cbDataType, variable.DataType ?? "double");
             m_tbValue.Text = String.IsNullOrEmpty(variable.DefaultValue) ? variable.Value : variable.DefaultValue;
             // The empty category is shown as "User", as the input manager's tabs show it.
             foreach (string c in categories)
@@ -57,7 +54,6 @@ namespace UI.Forms
 
             // Subscribed after the initial name is set, so the given name is not validated.
             m_tbName.TextChanged += m_tbName_TextChanged;
-            m_btnChoose.Click += m_btnChoose_Click;
             m_btnOK.Button.Click += m_btnOK_Click;
         }
 
@@ -69,36 +65,9 @@ namespace UI.Forms
             m_btnOK.Button.Enabled = m_btnOK.Enabled;
         }
 
-        private void m_btnChoose_Click(object sender, EventArgs e)
-        {
-            form_Choose f = new form_Choose(m_shellService, m_platformService,
-                m_platformService.GetAllChooseLists(m_shellService.SelectedSystemGuid), InputName, m_tbValue.Text);
-            if (f.ShowDialog() == DialogResult.OK)
-            {
-                m_tbValue.Text = f.SelectedName;
-            }
-        }
-
         private void m_btnOK_Click(object sender, EventArgs e)
         {
             m_variable.ParmCategory = m_cbCategory.SelectedIndex < 0 ? string.Empty : m_categories[m_cbCategory.SelectedIndex];
-        }
-
-        /// <summary>
-        /// Selects the item that matches value case-insensitively, or adds value.
-        /// </summary>
-        private static void Select(NComboBox combo, string value)
-        {
-            for (int i = 0; i < combo.Items.Count; i++)
-            {
-                if (string.Equals(combo.Items[i].Text, value, StringComparison.OrdinalIgnoreCase))
-                {
-                    combo.SelectedIndex = i;
-                    return;
-                }
-            }
-            combo.Items.Add(value);
-            combo.SelectedIndex = combo.Items.Count - 1;
         }
 
         private string _T(string text)
@@ -107,11 +76,11 @@ namespace UI.Forms
         }
 
         /// <summary>
-        /// Shows or hides the Choose button of the value.
+        /// Both callers hide the value's Choose button, so the form has none: nothing to do.
         /// </summary>
         public bool ShowChoose
         {
-            set { m_btnChoose.Visible = value; }
+            set { }
         }
 
         public Control NameTB
@@ -134,7 +103,7 @@ namespace UI.Forms
 
         public string DataType
         {
-            get { return m_cbDataType.SelectedIndex < 0 ? string.Empty : m_cbDataType.Items[m_cbDataType.SelectedIndex].Text; }
+            get { return m_cbDataType.Text; }
         }
 
         /// <summary>
@@ -163,7 +132,6 @@ namespace UI.Forms
             m_cbDataType = new Nevron.UI.WinForm.Controls.NComboBox();
             m_lblValue = new System.Windows.Forms.Label();
             m_tbValue = new System.Windows.Forms.TextBox();
-            m_btnChoose = new System.Windows.Forms.Button();
             m_lblCategory = new System.Windows.Forms.Label();
             m_cbCategory = new Nevron.UI.WinForm.Controls.NComboBox();
             m_lblError = new System.Windows.Forms.Label();
@@ -186,7 +154,6 @@ namespace UI.Forms
             tableLayoutPanel1.Controls.Add(m_cbDataType, 1, 1);
             tableLayoutPanel1.Controls.Add(m_lblValue, 0, 2);
             tableLayoutPanel1.Controls.Add(m_tbValue, 1, 2);
-            tableLayoutPanel1.Controls.Add(m_btnChoose, 2, 2);
             tableLayoutPanel1.Controls.Add(m_lblCategory, 0, 3);
             tableLayoutPanel1.Controls.Add(m_cbCategory, 1, 3);
             tableLayoutPanel1.Controls.Add(m_lblError, 0, 4);
@@ -244,15 +211,6 @@ namespace UI.Forms
             m_tbValue.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             m_tbValue.Name = "m_tbValue";
             m_tbValue.TabIndex = 2;
-            // 
-            // m_btnChoose
-            // 
-            m_btnChoose.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            m_btnChoose.Name = "m_btnChoose";
-            m_btnChoose.Size = new System.Drawing.Size(75, 23);
-            m_btnChoose.TabIndex = 3;
-            m_btnChoose.Text = "Choose ...";
-            m_btnChoose.UseVisualStyleBackColor = true;
             // 
             // m_lblCategory
             // 
@@ -324,7 +282,6 @@ namespace UI.Forms
         private Nevron.UI.WinForm.Controls.NComboBox m_cbDataType;
         private System.Windows.Forms.Label m_lblValue;
         private System.Windows.Forms.TextBox m_tbValue;
-        private System.Windows.Forms.Button m_btnChoose;
         private System.Windows.Forms.Label m_lblCategory;
         private Nevron.UI.WinForm.Controls.NComboBox m_cbCategory;
         private System.Windows.Forms.Label m_lblError;
