@@ -58,10 +58,11 @@ namespace Nevron.UI.WinForm.Controls
     public class NTabControl : TabControl
     {
         /// <summary>
-        /// Space around the pages. Kept only: the tab strip and pages keep the WinForms layout.
+        /// Space around the pages. Kept only, like Selectable: the tab strip and pages keep the
+        /// WinForms layout.
         /// </summary>
         public new Padding Padding { get; set; }
-        public bool Selectable { get; set; } = true;
+        public bool Selectable { get; set; }
     }
 
     public class NTabPage : TabPage
@@ -114,10 +115,10 @@ namespace Nevron.UI.WinForm.Controls
 
         private void ApplyImages(TreeNodeCollection nodes)
         {
-            foreach (TreeNode node in nodes)
+            // The callers' trees hold NTreeNodes only.
+            foreach (NTreeNode node in nodes)
             {
-                NTreeNode n = node as NTreeNode;
-                if (n != null) n.ApplyImage();
+                node.ApplyImage();
                 ApplyImages(node.Nodes);
             }
         }
@@ -125,15 +126,10 @@ namespace Nevron.UI.WinForm.Controls
 
     public class NTreeNode : TreeNode
     {
-        public NTreeNode()
+        public NTreeNode(string text)
+            : base(text)
         {
-            m_tooltipInfo.Changed = () => ToolTipText = NPaint.PlainText(
-                string.IsNullOrEmpty(m_tooltipInfo.ContentText) ? m_tooltipInfo.CaptionText :
-                m_tooltipInfo.CaptionText + "\n" + m_tooltipInfo.ContentText);
-        }
-        public NTreeNode(string text) : this()
-        {
-            Text = text;
+            m_tooltipInfo.Changed = () => ToolTipText = NPaint.PlainText(m_tooltipInfo.CaptionText);
         }
 
         public Image Image

@@ -1,6 +1,5 @@
 // Stand-in for the missing third-party UI suite: commands and the split button that offers them.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -9,19 +8,14 @@ namespace Nevron.UI.WinForm.Controls
 {
     public class NCommandProperties
     {
-        public string Text { get; set; } = "";
-        public string TooltipText { get; set; } = "";
+        public string Text { get; set; }
+        public string TooltipText { get; set; }
         public ImageList ImageList { get; set; }
         public int ImageIndex { get; set; } = -1;
 
         internal Image Image
         {
-            get
-            {
-                if (ImageList != null && ImageIndex >= 0 && ImageIndex < ImageList.Images.Count)
-                    return ImageList.Images[ImageIndex];
-                return null;
-            }
+            get { return NPaint.ImageAt(ImageList, ImageIndex); }
         }
     }
 
@@ -39,27 +33,6 @@ namespace Nevron.UI.WinForm.Controls
             return m_properties.Text;
         }
         private NCommandProperties m_properties = new NCommandProperties();
-    }
-
-    public class NCommandCollection : IEnumerable<NCommand>
-    {
-        public void Add(NCommand command)
-        {
-            m_commands.Add(command);
-        }
-        public int Count
-        {
-            get { return m_commands.Count; }
-        }
-        public IEnumerator<NCommand> GetEnumerator()
-        {
-            return m_commands.GetEnumerator();
-        }
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return m_commands.GetEnumerator();
-        }
-        private List<NCommand> m_commands = new List<NCommand>();
     }
 
     /// <summary>
@@ -85,7 +58,7 @@ namespace Nevron.UI.WinForm.Controls
         public void UpdateCommands()
         {
         }
-        protected List<NCommand> m_commands = new List<NCommand>();
+        private List<NCommand> m_commands = new List<NCommand>();
         private NCommandProperties m_properties = new NCommandProperties();
     }
 
@@ -113,7 +86,7 @@ namespace Nevron.UI.WinForm.Controls
     /// </summary>
     public class NOptionButton : Button
     {
-        public NCommandCollection Commands
+        public List<NCommand> Commands
         {
             get { return m_commands; }
         }
@@ -122,11 +95,7 @@ namespace Nevron.UI.WinForm.Controls
             get { return m_showArrow; }
             set { m_showArrow = value; Invalidate(); }
         }
-        public int ArrowWidth
-        {
-            get { return m_arrowWidth; }
-            set { m_arrowWidth = value; Invalidate(); }
-        }
+        public int ArrowWidth { get; set; }
         /// <summary>
         /// Kept only: the button never stays pressed.
         /// </summary>
@@ -135,13 +104,9 @@ namespace Nevron.UI.WinForm.Controls
 
         public event CommandEventHandler CommandClick;
 
-        private bool HasArrow
-        {
-            get { return m_showArrow && m_commands.Count > 0; }
-        }
         private Rectangle ArrowRect
         {
-            get { return new Rectangle(Width - m_arrowWidth, 0, m_arrowWidth, Height); }
+            get { return new Rectangle(Width - ArrowWidth, 0, ArrowWidth, Height); }
         }
 
         protected virtual void OnCommandClick(CommandEventArgs e)
@@ -151,7 +116,7 @@ namespace Nevron.UI.WinForm.Controls
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            m_arrowPressed = e.Button == MouseButtons.Left && HasArrow && ArrowRect.Contains(e.Location);
+            m_arrowPressed = e.Button == MouseButtons.Left && m_showArrow && ArrowRect.Contains(e.Location);
             base.OnMouseDown(e);
             if (m_arrowPressed) ShowMenu();
         }
@@ -161,7 +126,7 @@ namespace Nevron.UI.WinForm.Controls
             base.OnMouseUp(e);
             // Click and MouseClick of this press are raised while the mouse-up message is handled;
             // the flag is cleared after it.
-            if (m_arrowPressed && IsHandleCreated) BeginInvoke(new MethodInvoker(() => m_arrowPressed = false));
+            if (m_arrowPressed) BeginInvoke(new MethodInvoker(() => m_arrowPressed = false));
         }
 
         protected override void OnClick(EventArgs e)
@@ -203,7 +168,7 @@ namespace Nevron.UI.WinForm.Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (!HasArrow) return;
+            if (!m_showArrow) return;
             Rectangle r = ArrowRect;
             e.Graphics.DrawLine(SystemPens.ControlDark, r.X, r.Y + 4, r.X, r.Bottom - 5);
             int cx = r.X + r.Width / 2, cy = r.Y + r.Height / 2;
@@ -221,9 +186,8 @@ namespace Nevron.UI.WinForm.Controls
             base.Dispose(disposing);
         }
 
-        private NCommandCollection m_commands = new NCommandCollection();
+        private List<NCommand> m_commands = new List<NCommand>();
         private bool m_showArrow = true;
-        private int m_arrowWidth = 14;
         private bool m_arrowPressed;
         private ContextMenuStrip m_menu;
     }

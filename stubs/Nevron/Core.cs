@@ -15,20 +15,18 @@ namespace Nevron.GraphicsCore
     {
         public NSize(int width, int height)
         {
-            Width = width;
-            Height = height;
+            m_size = new Size(width, height);
         }
-        public int Width;
-        public int Height;
+        internal Size m_size;
     }
 
     public struct NArgbColor
     {
         public NArgbColor(byte a, byte r, byte g, byte b)
         {
-            A = a; R = r; G = g; B = b;
+            m_color = Color.FromArgb(a, r, g, b);
         }
-        public byte A, R, G, B;
+        internal Color m_color;
     }
 
     /// <summary>
@@ -38,13 +36,9 @@ namespace Nevron.GraphicsCore
     {
         public NColorFillStyle(NArgbColor color)
         {
-            m_color = Color.FromArgb(color.A, color.R, color.G, color.B);
+            m_color = color.m_color;
         }
-        internal Color Color
-        {
-            get { return m_color; }
-        }
-        private Color m_color;
+        internal Color m_color;
     }
 }
 
@@ -52,14 +46,15 @@ namespace Nevron.UI
 {
     public enum ImageTextRelation
     {
-        ImageAboveText,
         ImageBeforeText
     }
 
+    /// <summary>
+    /// The default, 0, is horizontal.
+    /// </summary>
     public enum TextOrientation
     {
-        Horizontal,
-        Vertical
+        Vertical = 1
     }
 
     /// <summary>

@@ -28,16 +28,15 @@ namespace Nevron.UI.WinForm.Controls
         public string Key { get; set; }
 
         /// <summary>
-        /// The control shown in the tab; it keeps the Dock it was given.
+        /// The control shown in the tab; it keeps the Dock it was given. The callers set it once.
         /// </summary>
         public Control Client
         {
             get { return m_client; }
             set
             {
-                if (m_client != null) Controls.Remove(m_client);
                 m_client = value;
-                if (value != null) Controls.Add(value);
+                Controls.Add(value);
             }
         }
 
@@ -58,11 +57,6 @@ namespace Nevron.UI.WinForm.Controls
 
     public class DocumentEventArgs : EventArgs
     {
-        public DocumentEventArgs(NUIDocument document)
-        {
-            Document = document;
-        }
-        public NUIDocument Document { get; private set; }
     }
 
     public delegate void DocumentEventHandler(object sender, DocumentEventArgs e);
@@ -79,8 +73,8 @@ namespace Nevron.UI.WinForm.Controls
     public delegate void DocumentCancelEventHandler(object sender, DocumentCancelEventArgs e);
 
     /// <summary>
-    /// The documents of a dock manager, shown as tabs. A middle click on a tab closes that
-    /// document unless a DocumentClosing handler cancels. Closed documents are not disposed.
+    /// The documents of a dock manager, shown as tabs. Only the code closes documents: every
+    /// caller cancels a user's close in DocumentClosing. Closed documents are not disposed.
     /// </summary>
     public class NDocumentManager : INDocumentManager
     {
@@ -88,7 +82,6 @@ namespace Nevron.UI.WinForm.Controls
         {
             m_tabs.Dock = DockStyle.Fill;
             m_tabs.SelectedIndexChanged += Tabs_SelectedIndexChanged;
-            m_tabs.MouseUp += Tabs_MouseUp;
         }
 
         public event DocumentCancelEventHandler DocumentClosing;
@@ -109,15 +102,9 @@ namespace Nevron.UI.WinForm.Controls
         public void AddDocument(NUIDocument document)
         {
             m_quiet = true;
-            try
-            {
-                m_tabs.TabPages.Add(document);
-                if (m_tabs.SelectedTab == null) m_tabs.SelectedTab = document;
-            }
-            finally
-            {
-                m_quiet = false;
-            }
+            m_tabs.TabPages.Add(document);
+            if (m_tabs.SelectedTab == null) m_tabs.SelectedTab = document;
+            m_quiet = false;
         }
 
         /// <summary>
@@ -129,15 +116,9 @@ namespace Nevron.UI.WinForm.Controls
             set
             {
                 m_quiet = true;
-                try
-                {
-                    m_tabs.SelectedTab = value;
-                }
-                finally
-                {
-                    m_quiet = false;
-                }
-                if (value != null && value == m_tabs.SelectedTab) Activate(value);
+                m_tabs.SelectedTab = value;
+                m_quiet = false;
+                Activate(value);
             }
         }
 
@@ -147,29 +128,19 @@ namespace Nevron.UI.WinForm.Controls
         public void CloseAllDocuments()
         {
             foreach (NUIDocument document in Documents)
-                CloseDocument(document);
-        }
-
-        private bool CloseDocument(NUIDocument document)
-        {
-            DocumentCancelEventArgs e = new DocumentCancelEventArgs(document);
-            DocumentClosing?.Invoke(this, e);
-            if (e.Cancel) return false;
-            m_quiet = true;
-            try
             {
+                DocumentCancelEventArgs e = new DocumentCancelEventArgs(document);
+                DocumentClosing?.Invoke(this, e);
+                if (e.Cancel) continue;
+                m_quiet = true;
                 m_tabs.TabPages.Remove(document);
-            }
-            finally
-            {
                 m_quiet = false;
             }
-            return true;
         }
 
         private void Activate(NUIDocument document)
         {
-            ActiveDocumentChanged?.Invoke(this, new DocumentEventArgs(document));
+            ActiveDocumentChanged?.Invoke(this, new DocumentEventArgs());
             document.OnActivated();
         }
 
@@ -177,20 +148,6 @@ namespace Nevron.UI.WinForm.Controls
         {
             NUIDocument document = ActiveDocument;
             if (!m_quiet && document != null) Activate(document);
-        }
-
-        private void Tabs_MouseUp(object sender, MouseEventArgs e)
-        {
-            if (e.Button != MouseButtons.Middle) return;
-            for (int i = 0; i < m_tabs.TabCount; i++)
-            {
-                NUIDocument document = m_tabs.TabPages[i] as NUIDocument;
-                if (document != null && m_tabs.GetTabRect(i).Contains(e.Location))
-                {
-                    CloseDocument(document);
-                    return;
-                }
-            }
         }
 
         // The tab area the dock manager puts into its form.
@@ -204,17 +161,18 @@ namespace Nevron.UI.WinForm.Docking
 {
     using Nevron.UI.WinForm.Controls;
 
+    /// <summary>
+    /// The default, 0, is Absolute.
+    /// </summary>
     public enum SizeLogic
     {
         Absolute,
-        Proportional,
         FillRemaining,
         ShrinkToFit
     }
 
     public enum CaptionVisibility
     {
-        Visible,
         Hidden
     }
 
@@ -228,49 +186,36 @@ namespace Nevron.UI.WinForm.Docking
             get { return m_prefferedSize; }
             set { m_prefferedSize = value; Changed?.Invoke(); }
         }
+        /// <summary>
+        /// Kept only.
+        /// </summary>
         public SizeLogic SizeLogic { get; set; }
         internal Action Changed;
         private Size m_prefferedSize = new Size(200, 200);
     }
 
-    /// <summary>
-    /// Anything a zone can hold: a zone or a docking panel.
-    /// </summary>
-    public interface INDockZoneChild
-    {
-    }
-
     public interface INDockZoneChildContainer
     {
-        void AddChild(INDockZoneChild child);
+        void AddChild(NDockZoneBase zone);
     }
 
     /// <summary>
     /// A node of the layout tree of a dock manager. Zones are not controls: the panels they hold
-    /// are docked at the bottom of the manager's form.
+    /// are docked at the bottom of the manager's form. The callers build the tree from the root
+    /// down, after setting the manager's Form.
     /// </summary>
-    public class NDockZoneBase : INDockZoneChild, INDockZoneChildContainer
+    public class NDockZoneBase : INDockZoneChildContainer
     {
-        /// <summary>
-        /// Adds the child, moving it from the zone that held it before.
-        /// </summary>
-        public void AddChild(INDockZoneChild child)
+        public void AddChild(NDockZoneBase zone)
         {
-            NDockZoneBase zone = child as NDockZoneBase;
-            NDockingPanel panel = child as NDockingPanel;
-            if (zone != null)
-            {
-                if (zone.m_parent != null) zone.m_parent.m_children.Remove(zone);
-                zone.m_parent = this;
-            }
-            if (panel != null)
-            {
-                if (panel.m_zone != null) panel.m_zone.m_children.Remove(panel);
-                panel.m_zone = this;
-            }
-            m_children.Add(child);
-            NDockManager manager = Manager;
-            if (manager != null) manager.Attach(child);
+            zone.m_manager = m_manager;
+        }
+        /// <summary>
+        /// Docks the panel in the manager's form, moving it from the zone that held it before.
+        /// </summary>
+        public void AddChild(NDockingPanel panel)
+        {
+            m_manager.Attach(panel);
         }
         public string Name { get; set; }
         public Orientation Orientation { get; set; }
@@ -280,24 +225,7 @@ namespace Nevron.UI.WinForm.Docking
             get { return m_sizeInfo; }
         }
 
-        internal IEnumerable<INDockZoneChild> Children
-        {
-            get { return m_children; }
-        }
-        private NDockManager Manager
-        {
-            get
-            {
-                NDockZoneBase zone = this;
-                while (zone.m_parent != null) zone = zone.m_parent;
-                return zone.m_manager;
-            }
-        }
-
-        // Set on the root zone only.
         internal NDockManager m_manager;
-        private NDockZoneBase m_parent;
-        private List<INDockZoneChild> m_children = new List<INDockZoneChild>();
         private NSizeInfo m_sizeInfo = new NSizeInfo();
     }
 
@@ -307,10 +235,6 @@ namespace Nevron.UI.WinForm.Docking
 
     public class NRootContainer
     {
-        internal NRootContainer(NDockManager manager)
-        {
-            m_rootZone.m_manager = manager;
-        }
         public NDockZoneBase RootZone
         {
             get { return m_rootZone; }
@@ -320,26 +244,29 @@ namespace Nevron.UI.WinForm.Docking
 
     public class NDocumentStyle
     {
+        internal NDocumentStyle(TabControl tabs)
+        {
+            m_tabs = tabs;
+        }
         /// <summary>
         /// Images of the document tabs, indexed by each document's ImageIndex.
         /// </summary>
         public ImageList ImageList
         {
-            get { return m_imageList; }
-            set { m_imageList = value; Changed?.Invoke(); }
+            get { return m_tabs.ImageList; }
+            set { m_tabs.ImageList = value; }
         }
-        internal Action Changed;
-        private ImageList m_imageList;
+        private TabControl m_tabs;
     }
 
     /// <summary>
     /// A panel docked at the bottom of the dock manager's form, PrefferedSize.Height high.
     /// </summary>
-    public class NDockingPanel : Panel, INDockZoneChild
+    public class NDockingPanel : Panel
     {
         public NDockingPanel()
         {
-            m_sizeInfo.Changed = () => { if (Dock == DockStyle.Bottom) Height = m_sizeInfo.PrefferedSize.Height; };
+            m_sizeInfo.Changed = () => Height = m_sizeInfo.PrefferedSize.Height;
         }
         public NSizeInfo SizeInfo
         {
@@ -350,36 +277,31 @@ namespace Nevron.UI.WinForm.Docking
         /// </summary>
         public CaptionVisibility CaptionVisibility { get; set; }
 
-        internal NDockZoneBase m_zone;
         private NSizeInfo m_sizeInfo = new NSizeInfo();
     }
 
     /// <summary>
     /// Lays out a form: the document area fills what the docked panels leave.
     /// </summary>
-    public class NDockManager : Component, ISupportInitialize
+    public class NDockManager : ISupportInitialize
     {
         public NDockManager(IContainer container)
         {
-            if (container != null) container.Add(this);
-            m_rootContainer = new NRootContainer(this);
-            m_documentStyle.Changed = () => m_documentManager.m_tabs.ImageList = m_documentStyle.ImageList;
+            m_rootContainer.RootZone.m_manager = this;
+            m_documentStyle = new NDocumentStyle(m_documentManager.m_tabs);
         }
 
         /// <summary>
-        /// The form that gets the document area and the docked panels.
+        /// The form that gets the document area and the docked panels; the callers set it once.
         /// </summary>
         public Form Form
         {
             get { return m_form; }
             set
             {
-                if (m_form != null) m_form.Controls.Remove(m_documentManager.m_tabs);
                 m_form = value;
-                if (value == null) return;
                 value.Controls.Add(m_documentManager.m_tabs);
                 m_documentManager.m_tabs.BringToFront();
-                Attach(m_rootContainer.RootZone);
             }
         }
         public int RootContainerZIndex { get; set; }
@@ -403,31 +325,17 @@ namespace Nevron.UI.WinForm.Docking
         {
         }
 
-        /// <summary>
-        /// Puts the panels of child into the form.
-        /// </summary>
-        internal void Attach(INDockZoneChild child)
+        internal void Attach(NDockingPanel panel)
         {
-            if (m_form == null) return;
-            NDockingPanel panel = child as NDockingPanel;
-            if (panel != null)
-            {
-                panel.Dock = DockStyle.Bottom;
-                panel.Height = panel.SizeInfo.PrefferedSize.Height;
-                if (panel.Parent != m_form) m_form.Controls.Add(panel);
-                // The document area is docked last, so it fills what the panels leave.
-                m_documentManager.m_tabs.BringToFront();
-                return;
-            }
-            NDockZoneBase zone = child as NDockZoneBase;
-            if (zone != null)
-                foreach (INDockZoneChild c in zone.Children.ToArray())
-                    Attach(c);
+            panel.Dock = DockStyle.Bottom;
+            if (panel.Parent != m_form) m_form.Controls.Add(panel);
+            // The document area is docked last, so it fills what the panels leave.
+            m_documentManager.m_tabs.BringToFront();
         }
 
         private Form m_form;
-        private NRootContainer m_rootContainer;
-        private NDocumentStyle m_documentStyle = new NDocumentStyle();
+        private NRootContainer m_rootContainer = new NRootContainer();
+        private NDocumentStyle m_documentStyle;
         private NDocumentManager m_documentManager = new NDocumentManager();
     }
 }

@@ -19,7 +19,7 @@ namespace Nevron.UI.WinForm.Controls
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             m_item.m_textOwner = this;
-            m_item.Changed = m_fillInfo.Changed = m_strokeInfo.Changed = m_shadowInfo.Changed = Invalidate;
+            m_item.Changed = m_fillInfo.Changed = m_strokeInfo.Changed = Invalidate;
             m_strokeInfo.Draw = false;
         }
 
@@ -50,30 +50,12 @@ namespace Nevron.UI.WinForm.Controls
         }
         public void EndInit()
         {
-            Invalidate();
-        }
-
-        protected override void OnTextChanged(EventArgs e)
-        {
-            base.OnTextChanged(e);
-            Invalidate();
         }
 
         protected override void OnMouseEnter(EventArgs e)
         {
             base.OnMouseEnter(e);
-            // The tooltip is set on each entry because its texts may have changed since.
-            string caption = NPaint.PlainText(m_tooltipInfo.CaptionText);
-            string content = NPaint.PlainText(m_tooltipInfo.ContentText);
-            if (caption.Length == 0 && content.Length == 0)
-            {
-                if (m_tip != null) m_tip.SetToolTip(this, null);
-                return;
-            }
-            if (m_tip == null) m_tip = new ToolTip();
-            m_tip.InitialDelay = m_tooltipInfo.InitialDelay;
-            m_tip.ToolTipTitle = content.Length > 0 ? caption : "";
-            m_tip.SetToolTip(this, content.Length > 0 ? content : caption);
+            m_tooltipInfo.Apply(this);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -81,34 +63,13 @@ namespace Nevron.UI.WinForm.Controls
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             Rectangle r = new Rectangle(0, 0, Width - 1, Height - 1);
-            if (m_shadowInfo.Draw)
-            {
-                r.Width -= Math.Abs(m_shadowInfo.OffsetX);
-                r.Height -= Math.Abs(m_shadowInfo.OffsetY);
-                Rectangle shadow = r;
-                shadow.Offset(m_shadowInfo.OffsetX, m_shadowInfo.OffsetY);
-                using (GraphicsPath path = NPaint.RoundRect(shadow, m_strokeInfo.Rounding))
-                using (Brush b = new SolidBrush(m_shadowInfo.Color))
-                    g.FillPath(b, path);
-            }
             using (GraphicsPath path = NPaint.RoundRect(r, m_strokeInfo.Rounding))
             {
                 NPaint.Fill(g, path, r, m_fillInfo, BackColor);
-                if (m_strokeInfo.Draw) NPaint.Stroke(g, path, m_strokeInfo);
+                NPaint.Stroke(g, path, m_strokeInfo);
             }
             g.SmoothingMode = SmoothingMode.Default;
-            Rectangle content = Rectangle.Inflate(r, -3, -2);
-            NPaint.DrawItem(g, m_item, content, Font, ForeColor, Enabled);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && m_tip != null)
-            {
-                m_tip.Dispose();
-                m_tip = null;
-            }
-            base.Dispose(disposing);
+            NPaint.DrawItem(g, m_item, Rectangle.Inflate(r, -3, -2), Font, ForeColor, Enabled);
         }
 
         private NLabelItem m_item = new NLabelItem();
@@ -116,12 +77,11 @@ namespace Nevron.UI.WinForm.Controls
         private NStrokeInfo m_strokeInfo = new NStrokeInfo();
         private NShadowInfo m_shadowInfo = new NShadowInfo();
         private NTooltipInfo m_tooltipInfo = new NTooltipInfo();
-        private ToolTip m_tip;
     }
 
     /// <summary>
-    /// A panel with a header band showing HeaderItem (not Text) and an optional footer. Child
-    /// controls are laid out below the header band.
+    /// A panel with a header band showing HeaderItem (not Text). Child controls are laid out below
+    /// the header band.
     /// </summary>
     public class NGrouper : Panel, ISupportInitialize
     {
@@ -130,8 +90,7 @@ namespace Nevron.UI.WinForm.Controls
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw, true);
             m_headerItem.Changed = UpdateBands;
-            m_footerItem.Changed = m_fillInfo.Changed = m_headerFillInfo.Changed = m_strokeInfo.Changed =
-                m_headerStrokeInfo.Changed = m_shadowInfo.Changed = Invalidate;
+            m_fillInfo.Changed = m_headerFillInfo.Changed = m_strokeInfo.Changed = m_headerStrokeInfo.Changed = Invalidate;
             m_headerFillInfo.FillStyle = FillStyle.Gradient;
             m_headerFillInfo.Gradient1 = Color.FromArgb(240, 240, 240);
             m_headerFillInfo.Gradient2 = Color.FromArgb(210, 210, 210);
@@ -142,6 +101,9 @@ namespace Nevron.UI.WinForm.Controls
         {
             get { return m_headerItem; }
         }
+        /// <summary>
+        /// Kept only: no caller shows a footer.
+        /// </summary>
         public NLabelItem FooterItem
         {
             get { return m_footerItem; }
@@ -177,7 +139,6 @@ namespace Nevron.UI.WinForm.Controls
         }
         public void EndInit()
         {
-            UpdateBands();
         }
 
         /// <summary>
@@ -188,8 +149,7 @@ namespace Nevron.UI.WinForm.Controls
             get
             {
                 if (string.IsNullOrEmpty(m_headerItem.Text) && m_headerItem.CurrentImage == null) return 0;
-                Font font = m_headerItem.Style.FontInfo != null ? m_headerItem.Style.FontInfo.Font : Font;
-                return Math.Max(22, font.Height + 6);
+                return Math.Max(22, m_headerItem.FontOr(Font).Height + 6);
             }
         }
 
@@ -209,10 +169,7 @@ namespace Nevron.UI.WinForm.Controls
         protected override void OnMouseEnter(EventArgs e)
         {
             base.OnMouseEnter(e);
-            string caption = NPaint.PlainText(m_tooltipInfo.CaptionText);
-            if (caption.Length == 0 && m_tip == null) return;
-            if (m_tip == null) m_tip = new ToolTip();
-            m_tip.SetToolTip(this, caption.Length > 0 ? caption : null);
+            m_tooltipInfo.Apply(this);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -220,8 +177,9 @@ namespace Nevron.UI.WinForm.Controls
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
             Rectangle r = new Rectangle(0, 0, Width - 1, Height - 1);
-            int pen = Math.Max(1, m_strokeInfo.PenWidth);
-            Rectangle body = Rectangle.Inflate(r, -(pen - 1) / 2, -(pen - 1) / 2);
+            // A wide pen stays inside the control.
+            int inset = (m_strokeInfo.PenWidth - 1) / 2;
+            Rectangle body = Rectangle.Inflate(r, -inset, -inset);
             using (GraphicsPath path = NPaint.RoundRect(body, m_strokeInfo.Rounding))
             {
                 NPaint.Fill(g, path, body, m_fillInfo, BackColor);
@@ -236,24 +194,8 @@ namespace Nevron.UI.WinForm.Controls
                     g.Clip = clip;
                     NPaint.DrawItem(g, m_headerItem, Rectangle.Inflate(band, -6, 0), Font, ForeColor, Enabled);
                 }
-                if (m_footerItem.Visible && !string.IsNullOrEmpty(m_footerItem.Text))
-                {
-                    int footer = Math.Max(18, Font.Height + 4);
-                    NPaint.DrawItem(g, m_footerItem, new Rectangle(body.X + 6, body.Bottom - footer, body.Width - 12, footer),
-                        Font, ForeColor, Enabled);
-                }
-                if (m_strokeInfo.Draw) NPaint.Stroke(g, path, m_strokeInfo);
+                NPaint.Stroke(g, path, m_strokeInfo);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && m_tip != null)
-            {
-                m_tip.Dispose();
-                m_tip = null;
-            }
-            base.Dispose(disposing);
         }
 
         private NLabelItem m_headerItem = new NLabelItem();
@@ -264,7 +206,6 @@ namespace Nevron.UI.WinForm.Controls
         private NStrokeInfo m_headerStrokeInfo = new NStrokeInfo();
         private NShadowInfo m_shadowInfo = new NShadowInfo();
         private NTooltipInfo m_tooltipInfo = new NTooltipInfo();
-        private ToolTip m_tip;
     }
 
     /// <summary>
@@ -276,7 +217,6 @@ namespace Nevron.UI.WinForm.Controls
         {
             SetStyle(ControlStyles.ResizeRedraw, true);
             SetStyle(ControlStyles.Selectable, false);
-            TabStop = false;
         }
 
         protected override void OnPaint(PaintEventArgs e)

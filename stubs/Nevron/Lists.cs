@@ -15,21 +15,17 @@ namespace Nevron.UI.WinForm.Controls
         }
         public NListBoxItem(int imageIndex, string text)
         {
-            m_imageIndex = imageIndex;
+            ImageIndex = imageIndex;
             Text = text;
         }
         public string Text { get; set; }
         public object Tag { get; set; }
         public bool Checked { get; set; }
-        public int ImageIndex
-        {
-            get { return m_imageIndex; }
-        }
+        public int ImageIndex { get; }
         public override string ToString()
         {
             return Text;
         }
-        private int m_imageIndex;
     }
 
     /// <summary>
@@ -39,7 +35,7 @@ namespace Nevron.UI.WinForm.Controls
     {
         public int Add(object item)
         {
-            NListBoxItem listItem = item as NListBoxItem ?? new NListBoxItem(Convert.ToString(item));
+            NListBoxItem listItem = item as NListBoxItem ?? new NListBoxItem(item.ToString());
             m_items.Add(listItem);
             if (m_mirror != null) m_mirror.Add(listItem);
             Changed?.Invoke();
@@ -74,20 +70,10 @@ namespace Nevron.UI.WinForm.Controls
         private List<NListBoxItem> m_items = new List<NListBoxItem>();
     }
 
-    public class NListBoxItemCheckedEventArgs : EventArgs
-    {
-        public NListBoxItemCheckedEventArgs(NListBoxItem item)
-        {
-            Item = item;
-        }
-        public NListBoxItem Item { get; private set; }
-    }
-
-    public delegate void NListBoxItemCheckedEventHandler(object sender, NListBoxItemCheckedEventArgs e);
+    public delegate void NListBoxItemCheckedEventHandler(object sender, EventArgs e);
 
     public enum CheckStyle
     {
-        CheckBox = 0,
         RadioButton = 1
     }
 
@@ -117,11 +103,10 @@ namespace Nevron.UI.WinForm.Controls
             get { return m_checkBoxes; }
             set { m_checkBoxes = value; Invalidate(); }
         }
-        public CheckStyle CheckStyle
-        {
-            get { return m_checkStyle; }
-            set { m_checkStyle = value; Invalidate(); }
-        }
+        /// <summary>
+        /// Kept only: check marks are drawn as radio buttons, the style the callers choose.
+        /// </summary>
+        public CheckStyle CheckStyle { get; set; }
         public Size ImageSize
         {
             get { return m_imageSize; }
@@ -140,24 +125,14 @@ namespace Nevron.UI.WinForm.Controls
             e.DrawBackground();
             NListBoxItem item = m_items[e.Index];
             Rectangle r = e.Bounds;
-            int x = r.X + 3;
             if (m_checkBoxes)
             {
                 Rectangle check = CheckRect(r);
-                ButtonState state = item.Checked ? ButtonState.Checked : ButtonState.Normal;
-                if (m_checkStyle == CheckStyle.RadioButton) ControlPaint.DrawRadioButton(e.Graphics, check, state);
-                else ControlPaint.DrawCheckBox(e.Graphics, check, state);
-                x = check.Right + 4;
-            }
-            if (m_imageList != null && item.ImageIndex >= 0 && item.ImageIndex < m_imageList.Images.Count)
-            {
-                Rectangle image = new Rectangle(x, r.Y + (r.Height - m_imageSize.Height) / 2, m_imageSize.Width, m_imageSize.Height);
-                e.Graphics.DrawImage(m_imageList.Images[item.ImageIndex], image);
-                x = image.Right + 4;
+                ControlPaint.DrawRadioButton(e.Graphics, check, item.Checked ? ButtonState.Checked : ButtonState.Normal);
+                r = Rectangle.FromLTRB(check.Right + 1, r.Y, r.Right, r.Bottom);
             }
             Color color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor;
-            TextRenderer.DrawText(e.Graphics, item.Text, Font, Rectangle.FromLTRB(x, r.Y, r.Right, r.Bottom), color,
-                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            NPaint.DrawListItem(e.Graphics, item, m_imageList, m_imageSize, r, Font, color);
             e.DrawFocusRectangle();
         }
 
@@ -170,7 +145,7 @@ namespace Nevron.UI.WinForm.Controls
                 NListBoxItem item = m_items[index];
                 item.Checked = !item.Checked;
                 Invalidate(GetItemRectangle(index));
-                CheckedChanged?.Invoke(this, new NListBoxItemCheckedEventArgs(item));
+                CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
             base.OnMouseDown(e);
         }
@@ -178,7 +153,6 @@ namespace Nevron.UI.WinForm.Controls
         private NListBoxItemCollection m_items = new NListBoxItemCollection();
         private ImageList m_imageList;
         private bool m_checkBoxes;
-        private CheckStyle m_checkStyle;
         private Size m_imageSize = new Size(16, 16);
     }
 
@@ -196,7 +170,6 @@ namespace Nevron.UI.WinForm.Controls
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint |
                 ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
             BackColor = SystemColors.Window;
-            TabStop = true;
             m_edit.BorderStyle = BorderStyle.None;
             m_edit.TextChanged += Edit_TextChanged;
             m_edit.KeyDown += Edit_KeyDown;
@@ -225,19 +198,16 @@ namespace Nevron.UI.WinForm.Controls
             set { m_imageList = value; Invalidate(); }
         }
         /// <summary>
-        /// True lets the user type any text; false (the default) allows only the items.
+        /// True lets the user type any text; false (the default) allows only the items. The
+        /// callers set it to true only, as they build the combo.
         /// </summary>
         public bool Editable
         {
             get { return m_editable; }
             set
             {
-                if (m_editable == value) return;
                 m_editable = value;
-                if (value) Controls.Add(m_edit);
-                else Controls.Remove(m_edit);
-                PerformLayout();
-                Invalidate();
+                Controls.Add(m_edit);
             }
         }
 
@@ -300,7 +270,6 @@ namespace Nevron.UI.WinForm.Controls
         /// </summary>
         public int FindStringExact(string text)
         {
-            if (text == null) return -1;
             for (int i = 0; i < m_items.Count; i++)
                 if (string.Equals(m_items[i].Text, text, StringComparison.CurrentCultureIgnoreCase)) return i;
             return -1;
@@ -337,7 +306,6 @@ namespace Nevron.UI.WinForm.Controls
 
         private void Edit_TextChanged(object sender, EventArgs e)
         {
-            Invalidate();
             OnTextChanged(e);
         }
 
@@ -367,17 +335,9 @@ namespace Nevron.UI.WinForm.Controls
             Rectangle r = Rectangle.FromLTRB(2, 2, ButtonRect.Left - 1, Height - 2);
             bool focused = Focused && !m_dropped;
             if (focused) g.FillRectangle(SystemBrushes.Highlight, r);
-            int x = r.X + 1;
-            NListBoxItem item = SelectedItem as NListBoxItem;
-            if (item != null && m_imageList != null && item.ImageIndex >= 0 && item.ImageIndex < m_imageList.Images.Count)
-            {
-                int size = Math.Min(16, r.Height);
-                g.DrawImage(m_imageList.Images[item.ImageIndex], new Rectangle(x, r.Y + (r.Height - size) / 2, size, size));
-                x += size + 2;
-            }
+            if (m_selectedIndex < 0) return;
             Color color = !Enabled ? SystemColors.GrayText : focused ? SystemColors.HighlightText : ForeColor;
-            TextRenderer.DrawText(g, Text, Font, Rectangle.FromLTRB(x, r.Y, r.Right, r.Bottom), color,
-                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            NPaint.DrawListItem(g, m_items[m_selectedIndex], m_imageList, new Size(16, 16), r, Font, color);
         }
 
         protected override void OnGotFocus(EventArgs e)
@@ -390,12 +350,6 @@ namespace Nevron.UI.WinForm.Controls
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);
-            Invalidate();
-        }
-
-        protected override void OnEnabledChanged(EventArgs e)
-        {
-            base.OnEnabledChanged(e);
             Invalidate();
         }
 
@@ -454,11 +408,9 @@ namespace Nevron.UI.WinForm.Controls
             if (m_items.Count == 0) return;
             if (m_dropDown == null)
             {
-                m_list = new ListBox();
+                m_list = new NListBox();
                 m_list.BorderStyle = BorderStyle.FixedSingle;
                 m_list.IntegralHeight = false;
-                m_list.DrawMode = DrawMode.OwnerDrawFixed;
-                m_list.DrawItem += List_DrawItem;
                 m_list.MouseClick += List_MouseClick;
                 m_list.KeyDown += List_KeyDown;
                 m_host = new ToolStripControlHost(m_list);
@@ -472,6 +424,7 @@ namespace Nevron.UI.WinForm.Controls
                 m_dropDown.Closed += DropDown_Closed;
             }
             m_list.Font = Font;
+            m_list.ImageList = m_imageList;
             m_list.ItemHeight = Math.Max(Font.Height + 2, m_imageList != null ? 18 : 0);
             m_list.Items.Clear();
             foreach (NListBoxItem item in m_items)
@@ -512,23 +465,6 @@ namespace Nevron.UI.WinForm.Controls
                 m_dropDown.Close();
         }
 
-        private void List_DrawItem(object sender, DrawItemEventArgs e)
-        {
-            if (e.Index < 0 || e.Index >= m_list.Items.Count) return;
-            e.DrawBackground();
-            NListBoxItem item = (NListBoxItem)m_list.Items[e.Index];
-            int x = e.Bounds.X + 2;
-            if (m_imageList != null && item.ImageIndex >= 0 && item.ImageIndex < m_imageList.Images.Count)
-            {
-                int size = Math.Min(16, e.Bounds.Height);
-                e.Graphics.DrawImage(m_imageList.Images[item.ImageIndex], new Rectangle(x, e.Bounds.Y + (e.Bounds.Height - size) / 2, size, size));
-                x += size + 2;
-            }
-            Color color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor;
-            TextRenderer.DrawText(e.Graphics, item.Text, Font, Rectangle.FromLTRB(x, e.Bounds.Y, e.Bounds.Right, e.Bounds.Bottom), color,
-                TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -548,6 +484,6 @@ namespace Nevron.UI.WinForm.Controls
         private bool m_dropped;
         private ToolStripDropDown m_dropDown;
         private ToolStripControlHost m_host;
-        private ListBox m_list;
+        private NListBox m_list;
     }
 }

@@ -8,18 +8,18 @@ namespace Nevron.UI.WinForm.Controls
     [Flags]
     public enum TaskDialogButtons
     {
-        None = 0,
         Ok = 1,
         OK = Ok,
         Yes = 2,
         No = 4,
-        Cancel = 8,
         Close = 32
     }
 
+    /// <summary>
+    /// Kept only: the dialog is centred over the active form, or on the screen without one.
+    /// </summary>
     public enum TaskDialogDisplayPosition
     {
-        CenterScreen,
         CenterParent,
         ParentFormCenter
     }
@@ -29,12 +29,7 @@ namespace Nevron.UI.WinForm.Controls
     /// </summary>
     public enum TaskDialogStandardResult
     {
-        None = 0,
-        Ok = 1,
-        Cancel = 2,
-        Yes = 6,
-        No = 7,
-        Close = 8
+        Yes = 6
     }
 
     public class NTaskDialogContent
@@ -42,16 +37,16 @@ namespace Nevron.UI.WinForm.Controls
         /// <summary>
         /// The message; it may hold the rich label markup.
         /// </summary>
-        public string Text { get; set; } = "";
+        public string Text { get; set; }
     }
 
     /// <summary>
-    /// A modal dialog with a message and the predefined buttons (OK when none is given).
+    /// A modal dialog with a message and the predefined buttons.
     /// </summary>
     public class NTaskDialog
     {
-        public string Title { get; set; } = "";
-        public int PreferredWidth { get; set; } = 400;
+        public string Title { get; set; }
+        public int PreferredWidth { get; set; }
         public NTaskDialogContent Content
         {
             get { return m_content; }
@@ -60,15 +55,14 @@ namespace Nevron.UI.WinForm.Controls
         public TaskDialogDisplayPosition DisplayPosition { get; set; }
 
         /// <summary>
-        /// Shows the dialog and returns the pressed button as a TaskDialogStandardResult number,
-        /// e.g. 6 for Yes; closing the window returns Cancel (2).
+        /// Shows the dialog and returns the pressed button as a standard dialog result number:
+        /// OK 1, Cancel 2 (closing the window), Yes 6, No 7, Close 8.
         /// </summary>
         public int Show()
         {
-            int result = (int)TaskDialogStandardResult.Cancel;
             using (Form form = new Form())
             {
-                int width = Math.Max(PreferredWidth, 200);
+                int width = PreferredWidth;
                 form.Text = Title;
                 form.FormBorderStyle = FormBorderStyle.FixedDialog;
                 form.MinimizeBox = false;
@@ -83,32 +77,32 @@ namespace Nevron.UI.WinForm.Controls
                 label.SetBounds(16, 16, width - 32, textSize.Height + 4);
                 form.Controls.Add(label);
 
-                TaskDialogButtons buttons = PredefinedButtons == TaskDialogButtons.None ? TaskDialogButtons.Ok : PredefinedButtons;
+                // Right to left.
                 int x = width - 12;
                 int y = label.Bottom + 16;
-                foreach (TaskDialogButtons flag in new[] { TaskDialogButtons.Close, TaskDialogButtons.Cancel,
-                    TaskDialogButtons.No, TaskDialogButtons.Yes, TaskDialogButtons.Ok })
+                foreach (Tuple<TaskDialogButtons, string, DialogResult> b in new[] {
+                    Tuple.Create(TaskDialogButtons.Close, "Close", DialogResult.Abort),
+                    Tuple.Create(TaskDialogButtons.No, "No", DialogResult.No),
+                    Tuple.Create(TaskDialogButtons.Yes, "Yes", DialogResult.Yes),
+                    Tuple.Create(TaskDialogButtons.Ok, "OK", DialogResult.OK) })
                 {
-                    if ((buttons & flag) == 0) continue;
-                    TaskDialogStandardResult value = flag == TaskDialogButtons.Ok ? TaskDialogStandardResult.Ok :
-                        (TaskDialogStandardResult)Enum.Parse(typeof(TaskDialogStandardResult), flag.ToString());
+                    if ((PredefinedButtons & b.Item1) == 0) continue;
                     Button button = new Button();
-                    button.Text = value == TaskDialogStandardResult.Ok ? "OK" : value.ToString();
+                    button.Text = b.Item2;
+                    button.DialogResult = b.Item3;
                     button.SetBounds(x - 80, y, 80, 25);
-                    button.Click += (s, e) => { result = (int)value; form.DialogResult = DialogResult.OK; };
                     form.Controls.Add(button);
-                    if (value == TaskDialogStandardResult.Cancel || (value == TaskDialogStandardResult.Close && form.CancelButton == null))
-                        form.CancelButton = button;
+                    if (b.Item3 == DialogResult.Abort) form.CancelButton = button;
                     x -= 88;
                 }
                 form.ClientSize = new Size(width, y + 25 + 12);
 
                 Form owner = Form.ActiveForm;
-                form.StartPosition = owner != null && DisplayPosition != TaskDialogDisplayPosition.CenterScreen ?
-                    FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
-                form.ShowDialog(owner);
+                form.StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
+                // Close has no dialog result of its own: it stands in as Abort.
+                DialogResult result = form.ShowDialog(owner);
+                return result == DialogResult.Abort ? 8 : (int)result;
             }
-            return result;
         }
 
         private NTaskDialogContent m_content = new NTaskDialogContent();
