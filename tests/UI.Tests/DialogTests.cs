@@ -8,6 +8,7 @@ using UI.Forms;
 using UserInterface.Controls;
 using UxDto;
 using Xunit;
+using static UI.Tests.TestShell;
 
 namespace UI.Tests
 {
@@ -16,44 +17,6 @@ namespace UI.Tests
     /// </summary>
     public class DialogTests
     {
-        /// <summary>
-        /// A user's click on a round button: the label's Click, then its MouseClick.
-        /// </summary>
-        static void Press(Control button)
-        {
-            TestShell.Raise(button, "OnClick", EventArgs.Empty);
-            TestShell.Raise(button, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        }
-
-        static void Ok(Form f)
-        {
-            Press(TestShell.Find<cButtonRound>(f, b => b.Text.Trim() == "OK"));
-        }
-
-        static void Done(Form f)
-        {
-            TestShell.Click(f, "Done");
-        }
-
-        static void Pick(NComboBox combo, string text)
-        {
-            combo.SelectedIndex = Enumerable.Range(0, combo.Items.Count).First(i => combo.Items[i].Text == text);
-        }
-
-        static NComboBox Combo(Control parent, string item)
-        {
-            return TestShell.Find<NComboBox>(parent, c => Enumerable.Range(0, c.Items.Count).Any(i => c.Items[i].Text == item));
-        }
-
-        /// <summary>
-        /// Selects the element dialog's tab of this text, as a click on it would.
-        /// </summary>
-        static void Tab(Form f, string text)
-        {
-            TabControl tabs = TestShell.Find<TabControl>(f, c => c.TabPages.OfType<NUIDocument>().Any(d => d.Text == text));
-            tabs.SelectedTab = tabs.TabPages.OfType<NUIDocument>().First(d => d.Text == text);
-        }
-
         /// <summary>
         /// A new element of this kind (see Platform.NewElement) in a new open system.
         /// </summary>
@@ -74,13 +37,13 @@ namespace UI.Tests
                 {
                     f.Show();
                     string preview = null;
-                    TestShell.Answer(() => Press(TestShell.Find<cLogicCondition>(f).OpenP), p =>
+                    Answer(() => Round(Find<cLogicCondition>(f).OpenP), p =>
                     {
-                        var counts = TestShell.Find<TableLayoutPanel>(p).Controls.OfType<NumericUpDown>().ToArray();
+                        var counts = Find<TableLayoutPanel>(p).Controls.OfType<NumericUpDown>().ToArray();
                         counts[0].Value = 2;
                         counts[1].Value = 1;
-                        preview = TestShell.Find<Label>(p, l => l.Text.Contains("GreaterThan")).Text;
-                        Ok(p);
+                        preview = Find<Label>(p, l => l.Text.Contains("GreaterThan")).Text;
+                        Click(p, "OK");
                     });
                     Assert.Equal("((a GreaterThan b)", preview);
                     // The counts alone make the dialog dirty, so Done saves them.
@@ -104,15 +67,15 @@ namespace UI.Tests
                 using (var f = new form_ConfigureLoop(t.Shell, t.Platform, loop))
                 {
                     f.Show();
-                    var config = TestShell.Find<cLoopConfigure>(f);
+                    var config = Find<cLoopConfigure>(f);
                     config.StartTextBox.Text = "1";
                     // Stop is chosen from the system's variables.
-                    TestShell.Answer(() => TestShell.Find<cTextEntry>(config, e => e.TextBoxControl == config.StopTextBox).ChooseButton.PerformClick(), c =>
+                    Answer(() => Find<cTextEntry>(config, e => e.TextBoxControl == config.StopTextBox).ChooseButton.PerformClick(), c =>
                     {
-                        var list = TestShell.Find<ListView>(c, l => l.Items.Cast<ListViewItem>().Any(i => i.Text == variable.Name));
+                        var list = Find<ListView>(c, l => l.Items.Cast<ListViewItem>().Any(i => i.Text == variable.Name));
                         Tab(c, ((NUIDocument)list.Parent.Parent).Text);
                         list.Items.Cast<ListViewItem>().First(i => i.Text == variable.Name).Selected = true;
-                        TestShell.Raise(list, "OnClick", EventArgs.Empty);
+                        Press(list);
                         Done(c);
                     });
                     config.IncrementTextBox.Text = "2";
@@ -132,13 +95,13 @@ namespace UI.Tests
                 {
                     f.Show();
                     Tab(f, "Configure");
-                    Pick(Combo(f, "integer"), "integer");
-                    Pick(Combo(f, "extern"), "extern");
+                    Pick(f, "integer");
+                    Pick(f, "extern");
                     Tab(f, "Assignment");
-                    var entry = TestShell.Find<cValueEntry>(f);
+                    var entry = Find<cValueEntry>(f);
                     entry.Value.Text = "5";
                     // A click on the check box checks it and enables the offset entries.
-                    TestShell.Raise(entry.OffsetEnable, "OnClick", EventArgs.Empty);
+                    Press(entry.OffsetEnable);
                     entry.OffsetAction.SelectedIndex = 1;
                     entry.OffsetValue.Text = "2";
                     Done(f);
@@ -161,23 +124,23 @@ namespace UI.Tests
                 {
                     f.Show();
                     bool refused = false;
-                    TestShell.Answer(() => Press(TestShell.Find<cButtonRound>(f, b => b.Text == "Add")), d =>
+                    Answer(() => Click(f, "Add"), d =>
                     {
-                        var name = TestShell.Find<TextBox>(d, b => b.Text == "Input1");
+                        var name = Find<TextBox>(d, b => b.Text == "Input1");
                         name.Text = " ";
-                        refused = !TestShell.Find<cButtonRound>(d, b => b.Text.Trim() == "OK").Button.Enabled;
+                        refused = !Find<cButtonRound>(d, b => b.Text.Trim() == "OK").Button.Enabled;
                         name.Text = "Lots";
-                        Pick(Combo(d, "double"), "double");
-                        TestShell.Find<TextBox>(d, b => b.Name == "m_tbValue").Text = "0.1";
-                        Ok(d);
+                        Pick(d, "double");
+                        Named<TextBox>(d, "m_tbValue").Text = "0.1";
+                        Click(d, "OK");
                     });
                     Assert.True(refused);
-                    var list = TestShell.Find<ListView>(f, l => l.Parent is TabPage);
+                    var list = Find<ListView>(f, l => l.Parent is TabPage);
                     list.Items[0].Selected = true;
-                    TestShell.Answer(() => Press(TestShell.Find<cButtonRound>(f, b => b.Text == "Edit")), d =>
+                    Answer(() => Click(f, "Edit"), d =>
                     {
-                        TestShell.Find<TextBox>(d, b => b.Text == "0.1").Text = "0.2";
-                        Ok(d);
+                        Find<TextBox>(d, b => b.Text == "0.1").Text = "0.2";
+                        Click(d, "OK");
                     });
                 }
                 var input = Assert.Single(inputs);
@@ -194,10 +157,10 @@ namespace UI.Tests
                 using (var f = new form_ConfigureFunction(t.Shell, t.Platform, function, true))
                 {
                     f.Show();
-                    TestShell.Answer(() => TestShell.Find<Button>(f, b => b.Text == "List ...").PerformClick(), d =>
+                    Answer(() => Find<Button>(f, b => b.Text == "List ...").PerformClick(), d =>
                     {
-                        TestShell.Find<TextBox>(d, b => b.Multiline).Text = "fast\r\nslow";
-                        TestShell.Find<Button>(d, b => b.Text == "OK").PerformClick();
+                        Find<TextBox>(d, b => b.Multiline).Text = "fast\r\nslow";
+                        Click(d, "OK");
                     });
                     Done(f);
                 }
@@ -217,14 +180,14 @@ namespace UI.Tests
                 using (var f = new form_ConfigureFunction(t.Shell, t.Platform, function, true))
                 {
                     f.Show();
-                    var shift = TestShell.Find<cShiftParameter>(f);
-                    TestShell.Answer(() => TestShell.Find<Button>(shift, b => b.Text.StartsWith("Choose")).PerformClick(), d =>
+                    var shift = Find<cShiftParameter>(f);
+                    Answer(() => Find<Button>(shift, b => b.Text.StartsWith("Choose")).PerformClick(), d =>
                     {
-                        var bars = TestShell.Find<cShiftSelect>(d);
+                        var bars = Find<cShiftSelect>(d);
                         float width = (float)bars.ClientSize.Width / 25;
                         // The third bar from the right is two bars back.
-                        TestShell.Raise(bars, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, (int)(width * 22.5), 5, 0));
-                        TestShell.Click(d, "OK");
+                        Raise(bars, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, (int)(width * 22.5), 5, 0));
+                        Click(d, "OK");
                     });
                     Assert.Equal("2", shift.PValue);
                     Done(f);
@@ -267,15 +230,15 @@ namespace UI.Tests
                 using (var f = new form_ConfigureLoop(t.Shell, t.Platform, Element<uxDtoLoop>(t, "loop")))
                 {
                     f.Show();
-                    var details = TestShell.Find<cButtonDetails>(f);
+                    var details = Find<cButtonDetails>(f);
                     int height = f.Height;
-                    Press(details);
-                    var view = TestShell.Find<cDetailView>(f);
+                    Round(details);
+                    var view = Find<cDetailView>(f);
                     Assert.NotNull(view);
                     Assert.Equal(height + view.Height, f.Height);
                     Assert.Equal("<< Details", details.Text);
-                    Press(details);
-                    Assert.Null(TestShell.Find<cDetailView>(f));
+                    Round(details);
+                    Assert.Null(Find<cDetailView>(f));
                     Assert.Equal(height, f.Height);
                     Assert.Equal(">> Details", details.Text);
                 }
@@ -291,7 +254,7 @@ namespace UI.Tests
                 {
                     f.Show();
                     Tab(f, "AI");
-                    var grid = TestShell.Find<DataGridView>(TestShell.Find<cOptionDataset>(f));
+                    var grid = Find<DataGridView>(Find<cOptionDataset>(f));
                     var row = grid.Rows.Cast<DataGridViewRow>().First(r => ((uxDtoOption)r.Tag).Name == "AiModel");
                     row.Cells[1].Value = "gpt-test";
                 }
@@ -308,18 +271,18 @@ namespace UI.Tests
                 using (var f = new form_Option(t.Shell, t.Platform, new List<uxDtoOption> { option }))
                 {
                     f.Show();
-                    var row = TestShell.Find<cOptionString>(f);
-                    Action edit = () => TestShell.Find<Button>(row, b => b.Text == "...").PerformClick();
-                    TestShell.Answer(edit, p =>
+                    var row = Find<cOptionString>(f);
+                    Action edit = () => Find<Button>(row, b => b.Text == "...").PerformClick();
+                    Answer(edit, p =>
                     {
-                        TestShell.Find<TextBox>(p, b => b.Text == "old").Text = "line one\r\nline two";
-                        Ok(p);
+                        Find<TextBox>(p, b => b.Text == "old").Text = "line one\r\nline two";
+                        Click(p, "OK");
                     });
                     Assert.Equal("line one\r\nline two", row.OptionValue);
-                    TestShell.Answer(edit, p =>
+                    Answer(edit, p =>
                     {
-                        TestShell.Find<ComboBox>(p).SelectedIndex = 1;
-                        Ok(p);
+                        Find<ComboBox>(p).SelectedIndex = 1;
+                        Click(p, "OK");
                     });
                     Assert.Equal("Close all orders", row.OptionValue);
                     Done(f);
@@ -334,18 +297,17 @@ namespace UI.Tests
             using (var t = new TestShell())
             {
                 t.Platform.CreateSystem("Alpha");
-                var icon = TestShell.Find<cWelcomeIcon>(t.Shell, i => i.IconType.Name == "eawizard");
                 bool refused = false;
-                TestShell.Answer(() => TestShell.Raise(icon.m_label, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)), w =>
+                Answer(() => MouseClick(Find<cWelcomeIcon>(t.Shell, i => i.IconType.Name == "eawizard").m_label), w =>
                 {
-                    var name = TestShell.Find<TextBox>(w, b => !b.Multiline);
+                    var name = Find<TextBox>(w, b => !b.Multiline);
                     name.Text = "alpha";
-                    refused = !TestShell.Find<cButtonRound>(w, b => b.Text.Trim() == "OK").Button.Enabled;
+                    refused = !Find<cButtonRound>(w, b => b.Text.Trim() == "OK").Button.Enabled;
                     name.Text = "Beta";
-                    var items = TestShell.Find<CheckedListBox>(w);
+                    var items = Find<CheckedListBox>(w);
                     items.SetItemChecked(items.Items.IndexOf("loop"), true);
                     items.SetItemChecked(items.Items.IndexOf("iMA"), true);
-                    Ok(w);
+                    Click(w, "OK");
                 });
                 Assert.True(refused);
                 Assert.Equal("Beta", t.Shell.SelectedSystemName);

@@ -14,8 +14,6 @@ using ShellInterface;
 using UxDto;
 using Xunit;
 
-// Tests that set UI_DATA_DIR share this collection so they never run at the same time.
-[Collection("UI_DATA_DIR")]
 public class PlatformTests : IDisposable
 {
     private readonly string m_dir = Path.Combine(Path.GetTempPath(), "platform-tests-" + Guid.NewGuid());

@@ -1,16 +1,14 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ExtensionInterfaces;
 using Nevron.UI.WinForm.Controls;
 using Platform;
 using UI.Controls;
-using UI.Forms;
 using UxDto;
 using Xunit;
+using static UI.Tests.TestShell;
 
 namespace UI.Tests
 {
@@ -37,7 +35,7 @@ namespace UI.Tests
         /// </summary>
         static ListBox Page(TestShell t)
         {
-            return TestShell.Find<ListBox>(t.Shell, l => l.Parent is NUIDocument && "system".Equals(l.Parent.Tag));
+            return Find<ListBox>(t.Shell, l => l.Parent is NUIDocument && "system".Equals(l.Parent.Tag));
         }
 
         static string[] Lines(TestShell t)
@@ -51,41 +49,7 @@ namespace UI.Tests
         static void Edit(TestShell t, int index, params Action<Form>[] answers)
         {
             Page(t).SelectedIndex = index;
-            Answer(() => TestShell.Raise(Page(t), "OnDoubleClick", EventArgs.Empty), answers);
-        }
-
-        /// <summary>
-        /// TestShell.Answer that closes the dialogs still open after 20 s, so a test that leaves
-        /// one open fails instead of hanging.
-        /// </summary>
-        static void Answer(Action action, params Action<Form>[] answers)
-        {
-            var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var watchdog = new Timer { Interval = 20000 };
-            watchdog.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f)).Reverse().ToList())
-                    f.Close();
-            };
-            watchdog.Start();
-            try
-            {
-                TestShell.Answer(action, answers);
-            }
-            finally
-            {
-                watchdog.Dispose();
-            }
-        }
-
-        /// <summary>
-        /// Clicks a menu command of the main window, answering its dialogs.
-        /// </summary>
-        static void Menu(TestShell t, string menu, string command, params Action<Form>[] answers)
-        {
-            var item = TestShell.Find<MenuStrip>(t.Shell).Items.OfType<ToolStripMenuItem>().First(m => m.Text == menu)
-                .DropDownItems.OfType<ToolStripMenuItem>().First(m => m.Text == command);
-            Answer(() => item.PerformClick(), answers);
+            Answer(() => Raise(Page(t), "OnDoubleClick", EventArgs.Empty), answers);
         }
 
         /// <summary>
@@ -101,7 +65,7 @@ namespace UI.Tests
         /// </summary>
         static string[] Errors(TestShell t)
         {
-            return TestShell.Find<ListView>(t.Shell, l => l.Columns.Count == 3).Items.Cast<ListViewItem>()
+            return Find<ListView>(t.Shell, l => l.Columns.Count == 3).Items.Cast<ListViewItem>()
                 .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
         }
 
@@ -112,50 +76,12 @@ namespace UI.Tests
 
         static void Build(TestShell t)
         {
-            Menu(t, "System", "Build", f => f.Close());
-        }
-
-        /// <summary>
-        /// An answer that opens further dialogs: it runs after the answering timer's tick, so
-        /// the timer can answer those too.
-        /// </summary>
-        static Action<Form> Then(Action<Form> answer)
-        {
-            return f => f.BeginInvoke((MethodInvoker)(() => answer(f)));
-        }
-
-        static void Done(Form f)
-        {
-            TestShell.Click(f, "Done");
+            t.Menu("System", "Build", f => f.Close());
         }
 
         static void Cancel(Form f)
         {
-            TestShell.Raise((Control)f.CancelButton, "OnClick", EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// A click on a round button (a label that presses its inner button on MouseClick).
-        /// </summary>
-        static void Round(Control parent, string text)
-        {
-            var button = TestShell.Find<cButtonRound>(parent, b => b.Text.Trim() == text);
-            Press(button);
-            TestShell.Raise(button, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        }
-
-        static void Press(Control control)
-        {
-            TestShell.Raise(control, "OnClick", EventArgs.Empty);
-        }
-
-        /// <summary>
-        /// Makes the dialog's tab of that text the active one, as a click on the tab does.
-        /// </summary>
-        static void Tab(Form f, string text)
-        {
-            var tabs = TestShell.Find<TabControl>(f, c => c.TabPages.Cast<TabPage>().Any(p => p.Text == text));
-            tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(p => p.Text == text);
+            Press((Control)f.CancelButton);
         }
 
         /// <summary>
@@ -163,12 +89,7 @@ namespace UI.Tests
         /// </summary>
         static cParameterBase Parameter(Form f, string name)
         {
-            return TestShell.Find<cParameterBase>(f, p => p.PName.Trim(':') == name);
-        }
-
-        static void Pick(NComboBox combo, string text)
-        {
-            combo.SelectedIndex = combo.FindStringExact(text);
+            return Find<cParameterBase>(f, p => p.PName.Trim(':') == name);
         }
 
         /// <summary>
@@ -176,19 +97,9 @@ namespace UI.Tests
         /// </summary>
         static void AddFromTree(TestShell t, string menu, string name, params Action<Form>[] answers)
         {
-            var tree = TestShell.Find<NTreeViewEx>(t.Shell);
+            var tree = Find<NTreeViewEx>(t.Shell);
             tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == menu).Nodes.Cast<TreeNode>().First(n => n.Text == name);
-            Answer(() => TestShell.Raise(tree, "OnDoubleClick", EventArgs.Empty), answers);
-        }
-
-        static void Yes(Form f)
-        {
-            Press(TestShell.Find<Button>(f, b => b.Text.Replace("&", "") == "Yes"));
-        }
-
-        static T Named<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
+            Answer(() => Raise(tree, "OnDoubleClick", EventArgs.Empty), answers);
         }
 
         /// <summary>
@@ -217,12 +128,12 @@ namespace UI.Tests
                 Assert.Equal(new[] { "1. start: Start" }, Lines(t));
                 Edit(t, 0, Then(f =>
                 {
-                    Press(Named<Button>(TestShell.Find<cOptionBase>(f, o => o.OptionName == "Copyright"), "m_button"));
+                    Press(Named<Button>(Find<cOptionBase>(f, o => o.OptionName == "Copyright"), "m_button"));
                     Done(f);
                 }), f =>
                 {
-                    TestShell.Find<ComboBox>(f).Text = "ACME";
-                    Press((Control)f.AcceptButton);
+                    Find<ComboBox>(f).Text = "ACME";
+                    f.AcceptButton.PerformClick();
                 });
                 Assert.Equal("ACME", new PlatformService().GetOptionValue("Copyright"));
             }
@@ -235,7 +146,7 @@ namespace UI.Tests
             {
                 Edit(t, 1, f =>
                 {
-                    TestShell.Find<TextBox>(f, b => b.Text == "10").Text = "20";
+                    Find<TextBox>(f, b => b.Text == "10").Text = "20";
                     Cancel(f);
                 });
                 Assert.Equal("10", ((uxDtoLoop)Stored(t).Elements[1]).Stop);
@@ -243,7 +154,7 @@ namespace UI.Tests
 
                 Edit(t, 1, f =>
                 {
-                    TestShell.Find<TextBox>(f, b => b.Text == "10").Text = "20";
+                    Find<TextBox>(f, b => b.Text == "10").Text = "20";
                     Done(f);
                 });
                 Assert.Equal("20", ((uxDtoLoop)Stored(t).Elements[1]).Stop);
@@ -257,9 +168,9 @@ namespace UI.Tests
             {
                 Edit(t, 1, f =>
                 {
-                    TestShell.Find<TextBox>(f, b => b.Text == "10").Text = "20";
-                    TestShell.Find<TextBox>(f, b => b.Text == "0").Text = "5";
-                    TestShell.Find<TextBox>(f, b => b.Text == "5").Text = "0";
+                    Find<TextBox>(f, b => b.Text == "10").Text = "20";
+                    Find<TextBox>(f, b => b.Text == "0").Text = "5";
+                    Find<TextBox>(f, b => b.Text == "5").Text = "0";
                     Done(f);
                 });
                 Assert.Equal("20", ((uxDtoLoop)Stored(t).Elements[1]).Stop);
@@ -274,10 +185,9 @@ namespace UI.Tests
                 bool open = false;
                 AddFromTree(t, "Elements", "Loop", f =>
                 {
-                    TestShell.Find<TextBox>(f, b => b.Text == "10").Text = "20";
-                    var done = TestShell.Find<NOptionButton>(f);
-                    typeof(NOptionButton).GetMethod("OnCommandClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(done, new object[] { new CommandEventArgs(done.Commands.First()) });
+                    Find<TextBox>(f, b => b.Text == "10").Text = "20";
+                    var done = Find<NOptionButton>(f);
+                    Raise(done, "OnCommandClick", new CommandEventArgs(done.Commands.First()));
                     f.BeginInvoke((MethodInvoker)(() =>
                     {
                         open = f.Visible;
@@ -297,10 +207,10 @@ namespace UI.Tests
             {
                 Edit(t, 1, f =>
                 {
-                    var condition = TestShell.Find<cLogicCondition>(f);
+                    var condition = Find<cLogicCondition>(f);
                     condition.LeftOperand.Text = "Bid";
                     condition.RightOperand.Text = "Ask";
-                    Pick(condition.Operator, "GreaterThan");
+                    Pick(condition, "GreaterThan");
                     Done(f);
                 });
                 uxDtoCondition c = Stored(t).Elements[1].Conditions.Single();
@@ -315,19 +225,19 @@ namespace UI.Tests
             {
                 Edit(t, 1, f =>
                 {
-                    var condition = TestShell.Find<cLogicCondition>(f);
+                    var condition = Find<cLogicCondition>(f);
                     condition.LeftOperand.Text = "Bid";
                     condition.RightOperand.Text = "Ask";
                     Done(f);
                 });
                 Edit(t, 1, f =>
                 {
-                    var condition = TestShell.Find<cLogicCondition>(f);
-                    Assert.False(TestShell.Find<Button>(f, b => b.Text == "Done").Enabled);
-                    TestShell.Find<cLogicConfigure>(f).ActiveControl = condition;
-                    TestShell.Raise(condition.AddButton, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                    var added = TestShell.Find<cLogicCondition>(f, c => c != condition);
-                    Assert.True(TestShell.Find<Button>(f, b => b.Text == "Done").Enabled);
+                    var condition = Find<cLogicCondition>(f);
+                    Assert.False(Find<Button>(f, b => b.Text == "Done").Enabled);
+                    Find<cLogicConfigure>(f).ActiveControl = condition;
+                    MouseClick(condition.AddButton);
+                    var added = Find<cLogicCondition>(f, c => c != condition);
+                    Assert.True(Find<Button>(f, b => b.Text == "Done").Enabled);
                     added.LeftOperand.Text = "High";
                     added.RightOperand.Text = "Low";
                     Done(f);
@@ -343,10 +253,10 @@ namespace UI.Tests
             {
                 Edit(t, 1, f =>
                 {
-                    TestShell.Find<TextBox>(f, b => b.Text == "Variable1").Text = "Spread";
-                    TestShell.Find<cValueEntry>(f).Value.Text = "Ask-Bid";
+                    Find<TextBox>(f, b => b.Text == "Variable1").Text = "Spread";
+                    Find<cValueEntry>(f).Value.Text = "Ask-Bid";
                     Tab(f, "Configure");
-                    Pick(TestShell.Find<NComboBox>(TestShell.Find<cVariableConfigure>(f)), "integer");
+                    Pick(f, "integer");
                     Tab(f, "Assignment");
                     Done(f);
                 });
@@ -363,22 +273,22 @@ namespace UI.Tests
             {
                 Edit(t, 2, Then(f =>
                 {
-                    Press(TestShell.Find<Button>(Parameter(f, "lots"), b => b.Text.StartsWith("Choose")));
-                    Press(TestShell.Find<Button>(Parameter(f, "price"), b => b.Text.StartsWith("Advanced")));
+                    Press(Find<Button>(Parameter(f, "lots"), b => b.Text.StartsWith("Choose")));
+                    Press(Find<Button>(Parameter(f, "price"), b => b.Text.StartsWith("Advanced")));
                     Tab(f, "advanced");
                     Parameter(f, "slippage").ValueTextBox.Text = "5";
                     Done(f);
                 }), f =>
                 {
-                    var list = TestShell.Find<ListView>(f);
+                    var list = Find<ListView>(f);
                     list.Items.Cast<ListViewItem>().First(i => i.Text == "Variable1").Selected = true;
                     Press(list);
                     Done(f);
                 }, f =>
                 {
-                    Press(TestShell.Find<CheckBox>(f, c => c.Text == "Normalize"));
-                    TestShell.Find<RadioButton>(f, r => r.Text == "Bid").Checked = true;
-                    Press((Control)f.AcceptButton);
+                    Press(Find<CheckBox>(f, c => c.Text == "Normalize"));
+                    Find<RadioButton>(f, r => r.Text == "Bid").Checked = true;
+                    f.AcceptButton.PerformClick();
                 });
                 var function = Stored(t).Elements[2];
                 Assert.Equal("Variable1", Parm(function, "lots").Value);
@@ -409,9 +319,9 @@ namespace UI.Tests
             {
                 Edit(t, 1, f =>
                 {
-                    var o = TestShell.Find<cOrderSelection>(f);
+                    var o = Find<cOrderSelection>(f);
                     Press(Named<CheckBox>(o, "m_cbSymbol"));
-                    Pick(Named<NComboBox>(o, "m_cbSymbolValue"), "\"EURUSD\"");
+                    Pick(o, "\"EURUSD\"");
                     Press(Named<CheckBox>(o, "m_cbMagic"));
                     Named<TextBox>(o, "m_tbMagic").Text = "42";
                     Done(f);
@@ -431,10 +341,10 @@ namespace UI.Tests
                 {
                     var input = Parameter(f, "Parameter1");
                     input.ValueTextBox.Text = "Period";
-                    Pick(TestShell.Find<NComboBox>(input), "int");
-                    Press(TestShell.Find<LinkLabel>(input, l => l.Text == "Add"));
-                    Press(TestShell.Find<LinkLabel>(input, l => l.Text == "Add"));
-                    Press(TestShell.Find<LinkLabel>(Parameter(f, "Paramter1"), l => l.Text == "Remove"));
+                    Pick(input, "int");
+                    Press(Find<LinkLabel>(input, l => l.Text == "Add"));
+                    Press(Find<LinkLabel>(input, l => l.Text == "Add"));
+                    Press(Find<LinkLabel>(Parameter(f, "Paramter1"), l => l.Text == "Remove"));
                     Done(f);
                 });
                 var function = (uxDtoFunction)Stored(t).Elements[1];
@@ -453,10 +363,10 @@ namespace UI.Tests
             {
                 Edit(t, 1, f =>
                 {
-                    var code = TestShell.Find<cFunctionConfigureCode>(f);
+                    var code = Find<cFunctionConfigureCode>(f);
                     code.AiPrompt.Text = "bar up";
-                    Press(TestShell.Find<Button>(code, b => b.Text == "Ask AI"));
-                    Press(TestShell.Find<Button>(code, b => b.Text == "Add Notes"));
+                    Press(Find<Button>(code, b => b.Text == "Ask AI"));
+                    Press(Find<Button>(code, b => b.Text == "Add Notes"));
                     Done(f);
                 });
                 var function = (uxDtoFunction)Stored(t).Elements[1];
@@ -476,10 +386,10 @@ namespace UI.Tests
                 t.Platform.OptionsSave(new[] { new uxDtoOption { Name = "Admin", Value = "true" } });
                 Edit(t, 1, f =>
                 {
-                    var tree = TestShell.Find<NTreeViewEx>(TestShell.Find<cFunctionConfigureTreeMenu>(f));
+                    var tree = Find<NTreeViewEx>(Find<cFunctionConfigureTreeMenu>(f));
                     tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Candles").Nodes[0];
-                    TestShell.Raise(tree, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                    TestShell.Raise(tree, "OnMouseLeave", EventArgs.Empty);
+                    MouseClick(tree);
+                    Raise(tree, "OnMouseLeave", EventArgs.Empty);
                     Done(f);
                 });
                 var function = Stored(t).Elements[1];
@@ -519,7 +429,7 @@ namespace UI.Tests
                 string edited = null;
                 Edit(t, 1, f =>
                 {
-                    var editor = TestShell.Find<LotsEditor>(f);
+                    var editor = Find<LotsEditor>(f);
                     edited = editor.ExtensionData.Name;
                     editor.ValueTextBox.Text = "2.5";
                     Done(f);
@@ -552,29 +462,29 @@ namespace UI.Tests
         {
             using (var t = Open())
             {
-                Menu(t, "System", "Inputs", Then(f =>
+                t.Menu("System", "Inputs", Then(f =>
                 {
-                    Round(f, "Add");
+                    Click(f, "Add");
                     Done(f);
                 }), f =>
                 {
-                    TestShell.Find<TextBox>(f, b => b.Text == "Input1").Text = "Lots";
+                    Find<TextBox>(f, b => b.Text == "Input1").Text = "Lots";
                     Named<TextBox>(f, "m_tbValue").Text = "0.1";
-                    Press((Control)f.AcceptButton);
+                    f.AcceptButton.PerformClick();
                 });
                 var input = Stored(t).System.Parameters.Single();
                 Assert.Equal(new[] { "Lots", "double", "0.1", "extern" }, new[] { input.Name, input.DataType, input.Value, input.VarType });
                 Build(t);
                 Assert.Contains("input double Lots = 0.1;", Built(t));
 
-                Menu(t, "System", "Inputs", Then(f =>
+                t.Menu("System", "Inputs", Then(f =>
                 {
-                    var list = TestShell.Find<NListView>(f, l => l.Items.Count > 0);
+                    var list = Find<NListView>(f, l => l.Items.Count > 0);
                     list.Items[0].Selected = true;
                     Press(list);
-                    Round(f, "Delete");
+                    Click(f, "Delete");
                     Done(f);
-                }), Yes);
+                }), f => Click(f, "Yes"));
                 Assert.Empty(Stored(t).System.Parameters);
             }
         }
@@ -585,10 +495,10 @@ namespace UI.Tests
             using (var t = Open("logic", "loop", "variable"))
             {
                 Page(t).SelectedIndex = 3;
-                Menu(t, "System", "Link number", f =>
+                t.Menu("System", "Link number", f =>
                 {
-                    TestShell.Find<NumericUpDown>(f).Value = 2;
-                    Press((Control)f.AcceptButton);
+                    Find<NumericUpDown>(f).Value = 2;
+                    f.AcceptButton.PerformClick();
                 });
                 Assert.Equal(new[] { "1. start: Start", "2. variable: Variable1", "3. logic: Logic1", "4. loop: Loop1" }, Lines(t));
                 Assert.Equal(new[] { "start", "variable", "logic", "loop" }, Stored(t).Elements.Select(e => e.Type));
@@ -605,17 +515,17 @@ namespace UI.Tests
                 Action<Form> status = f =>
                 {
                     title = f.Text;
-                    text = TestShell.Find<RichTextBox>(f).Text;
-                    Round(f, "OK");
+                    text = Find<RichTextBox>(f).Text;
+                    Click(f, "OK");
                 };
-                Menu(t, "System", "Build", status);
+                t.Menu("System", "Build", status);
                 Assert.Equal(Mql("S", "   Alert(\"Alert\");"), Built(t));
                 Assert.EndsWith("Build Number:1", title);
                 Assert.Equal(1, Stored(t).System.BuildNumber);
 
                 File.Delete(Path.Combine(t.Dir, "output", "S.mq4"));
                 Assert.True(t.Shell.Interpreter(new[] { "add logic" }, false));
-                Menu(t, "System", "Build", status);
+                t.Menu("System", "Build", status);
                 Assert.EndsWith("Failed", title);
                 Assert.Contains("Logic1: the logic has no condition", text);
                 Assert.False(File.Exists(Path.Combine(t.Dir, "output", "S.mq4")));
@@ -630,15 +540,15 @@ namespace UI.Tests
                 Edit(t, 1, f =>
                 {
                     Tab(f, "Configure");
-                    Pick(TestShell.Find<NComboBox>(TestShell.Find<cVariableConfigure>(f)), "integer");
+                    Pick(f, "integer");
                     Tab(f, "Assignment");
-                    TestShell.Find<cValueEntry>(f).Value.Text = "5";
+                    Find<cValueEntry>(f).Value.Text = "5";
                     Done(f);
                 });
                 Edit(t, 2, f =>
                 {
                     Tab(f, "Configure");
-                    Pick(TestShell.Find<NComboBox>(TestShell.Find<cVariableConfigure>(f)), "void");
+                    Pick(f, "void");
                     Tab(f, "Assignment");
                     Done(f);
                 });
@@ -664,7 +574,7 @@ namespace UI.Tests
                 File.WriteAllLines(Path.Combine(folder, "bad.tst"), new[] { "system FtBad", "add nothing" });
                 t.Platform.OptionsSave(new[] { new uxDtoOption { Name = "FunctionalTestFolder", Value = folder } });
 
-                Menu(t, "System", "Run Functional Tests", Yes);
+                t.Menu("System", "Run Functional Tests", f => Click(f, "Yes"));
                 Assert.Equal(new[]
                 {
                     "TestFail|bad.tst|QS file error, drawing not created",
@@ -673,7 +583,7 @@ namespace UI.Tests
                 }, Errors(t).Where(r => r.StartsWith("Test")).OrderBy(r => r.Split('|')[1]));
                 Assert.Empty(t.Platform.GetLatestSystem(10));
                 Assert.Equal("", t.Shell.SelectedSystemName);
-                Assert.Null(TestShell.Find<cWelcomeIcon>(t.Shell, i => !string.IsNullOrEmpty(i.IconType.ElementGuid)));
+                Assert.Null(Find<cWelcomeIcon>(t.Shell, i => !string.IsNullOrEmpty(i.IconType.ElementGuid)));
             }
         }
 

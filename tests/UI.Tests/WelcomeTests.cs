@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Nevron.UI.WinForm.Controls;
@@ -11,6 +10,7 @@ using UI.Controls;
 using UI.Forms;
 using UxDto;
 using Xunit;
+using static UI.Tests.TestShell;
 
 namespace UI.Tests
 {
@@ -19,24 +19,19 @@ namespace UI.Tests
     /// </summary>
     public class WelcomeTests
     {
-        static cWelcomeIcon Icon(TestShell t, Func<cWelcomeIcon, bool> match)
-        {
-            return TestShell.Find<cWelcomeIcon>(t.Shell, match);
-        }
-
         static cWelcomeIcon Icon(TestShell t, string name)
         {
-            return Icon(t, i => i.IconType.Name == name);
+            return Find<cWelcomeIcon>(t.Shell, i => i.IconType.Name == name);
         }
 
-        static void Click(cWelcomeIcon icon, MouseButtons button = MouseButtons.Left)
+        static void ClickTile(TestShell t, string name, MouseButtons button = MouseButtons.Left)
         {
-            TestShell.Raise(icon.m_label, "OnMouseClick", new MouseEventArgs(button, 1, 5, 5, 0));
+            MouseClick(Icon(t, name).m_label, button);
         }
 
         static cWelcome Welcome(TestShell t)
         {
-            return TestShell.Find<cWelcome>(t.Shell);
+            return Find<cWelcome>(t.Shell);
         }
 
         static IEnumerable<Control> All(Control parent)
@@ -71,30 +66,8 @@ namespace UI.Tests
         /// </summary>
         static void ShowWelcome(TestShell t)
         {
-            TabControl tabs = TestShell.Find<TabControl>(t.Shell, c => c.TabPages.OfType<WelcomeDocument>().Any());
-            tabs.SelectedTab = tabs.TabPages.OfType<WelcomeDocument>().First();
-        }
-
-        static void Menu(TestShell t, params string[] path)
-        {
-            ToolStripItemCollection items = TestShell.Find<MenuStrip>(t.Shell).Items;
-            ToolStripMenuItem item = null;
-            foreach (string text in path)
-            {
-                item = items.OfType<ToolStripMenuItem>().First(i => i.Text == text);
-                items = item.DropDownItems;
-            }
-            item.PerformClick();
-        }
-
-        static void ClickOk(Form f)
-        {
-            TestShell.Raise(TestShell.Find<cButtonRound>(f, b => b.Text.Trim() == "OK"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-        }
-
-        static void PressEnter(Control control)
-        {
-            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { Keys.Enter });
+            WelcomeDocument welcome = t.Documents().OfType<WelcomeDocument>().First();
+            ((TabControl)welcome.Parent).SelectedTab = welcome;
         }
 
         /// <summary>
@@ -115,10 +88,10 @@ namespace UI.Tests
         {
             using (var t = new TestShell())
             {
-                TestShell.Answer(() => Click(Icon(t, "eabuilder")), f =>
+                Answer(() => ClickTile(t, "eabuilder"), f =>
                 {
-                    TestShell.Find<TextBox>(f).Text = "Alpha";
-                    ClickOk(f);
+                    Find<TextBox>(f).Text = "Alpha";
+                    Click(f, "OK");
                 });
                 Assert.Equal("Alpha", t.Shell.SelectedSystemName);
                 Assert.Equal(new[] { "Alpha" }, t.Platform.GetLatestSystem(10).Select(s => s.Name));
@@ -132,19 +105,19 @@ namespace UI.Tests
             {
                 t.Platform.CreateSystem("Alpha");
                 var refused = new List<bool>();
-                TestShell.Answer(() => Menu(t, "File", "New System"), f =>
+                t.Menu("File", "New System", f =>
                 {
-                    TextBox box = TestShell.Find<TextBox>(f);
-                    cButtonRound ok = TestShell.Find<cButtonRound>(f, b => b.Text.Trim() == "OK");
+                    TextBox box = Find<TextBox>(f);
+                    cButtonRound ok = Find<cButtonRound>(f, b => b.Text.Trim() == "OK");
                     foreach (string name in new[] { "", "alpha" })
                     {
                         box.Text = name;
-                        ClickOk(f);
-                        PressEnter(box);
+                        Click(f, "OK");
+                        Raise(box, "ProcessDialogKey", Keys.Enter);
                         refused.Add(!ok.Enabled && !ok.Button.Enabled && f.DialogResult == DialogResult.None);
                     }
                     box.Text = "Beta";
-                    PressEnter(box);
+                    Raise(box, "ProcessDialogKey", Keys.Enter);
                 });
                 Assert.Equal(new[] { true, true }, refused);
                 Assert.Equal("Beta", t.Shell.SelectedSystemName);
@@ -162,7 +135,7 @@ namespace UI.Tests
                 ShowWelcome(t);
                 Assert.Equal(new[] { "B", "A" }, Recent(t));
 
-                Click(Icon(t, "A"));
+                ClickTile(t, "A");
                 Assert.Equal("A", t.Shell.SelectedSystemName);
             }
         }
@@ -174,7 +147,7 @@ namespace UI.Tests
             {
                 // With no system stored, Open asks for a new one instead.
                 bool askedNew = false;
-                TestShell.Answer(() => Menu(t, "File", "Open System"), f =>
+                t.Menu("File", "Open System", f =>
                 {
                     askedNew = f is form_NewSystem;
                     f.DialogResult = DialogResult.Cancel;
@@ -185,24 +158,18 @@ namespace UI.Tests
                 for (int i = 1; i <= 11; i++)
                     t.Platform.CreateSystem("S" + i);
                 t.Platform.CloseSystem();
+                t.Menu("File", "Open System", f => Click(f, "OK"));
+                Assert.Equal("", t.Shell.SelectedSystemName);
+
                 string[] listed = null, columns = null;
-                string afterOkAlone = null;
-                TestShell.Answer(() =>
+                t.Menu("File", "Open System", f =>
                 {
-                    Menu(t, "File", "Open System");
-                    afterOkAlone = t.Shell.SelectedSystemName;
-                    Menu(t, "File", "Open System");
-                },
-                f => TestShell.Click(f, "OK"),
-                f =>
-                {
-                    DataGridView grid = TestShell.Find<DataGridView>(f);
+                    DataGridView grid = Find<DataGridView>(f);
                     columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
                     listed = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Name"].Value.ToString()).ToArray();
-                    typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 2) });
-                    TestShell.Click(f, "OK");
+                    Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, 2));
+                    Click(f, "OK");
                 });
-                Assert.Equal("", afterOkAlone);
                 Assert.Equal(new[] { "System Name", "Last Modified" }, columns);
                 Assert.Equal(Enumerable.Range(2, 10).Reverse().Select(i => "S" + i), listed);
                 Assert.Equal("S9", t.Shell.SelectedSystemName);
@@ -216,20 +183,20 @@ namespace UI.Tests
             {
                 string bad = Path.Combine(t.Dir, "bad.json"), one = Export(t, "One"), two = Export(t, "Two");
                 File.WriteAllText(bad, "not a system");
-                Click(Icon(t, "newea"));
+                ClickTile(t, "newea");
 
                 // A bad file does not stop the next one.
                 var data = new DataObject(DataFormats.FileDrop, new[] { bad, one });
-                TestShell.Raise(TestShell.Find<NGrouper>(Welcome(t), g => g.Name == "m_gDropArea"), "OnDragDrop",
+                Raise(Named<NGrouper>(Welcome(t), "m_gDropArea"), "OnDragDrop",
                     new DragEventArgs(data, 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
                 Assert.Equal(new[] { "One" }, Stored(t));
                 Assert.Equal(new[] { "One" }, Recent(t));
 
-                TestShell.Answer(() => TestShell.Click(Welcome(t), "Select System File"), f =>
+                Answer(() => Click(Welcome(t), "Select System File"), f =>
                 {
                     // Mono's file dialog: the empty combo box is the file name.
-                    TestShell.Find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = two;
-                    TestShell.Click(f, "Open");
+                    Find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = two;
+                    Click(f, "Open");
                 });
                 Assert.Equal(new[] { "One", "Two" }, Stored(t));
                 Assert.Equal(new[] { "Two", "One" }, Recent(t));
@@ -247,25 +214,24 @@ namespace UI.Tests
                 ShowWelcome(t);
 
                 string[] buttons = null;
-                TestShell.Answer(() => Click(Icon(t, "B"), MouseButtons.Right), f =>
+                Answer(() => ClickTile(t, "B", MouseButtons.Right), f =>
                 {
                     buttons = f.Controls.OfType<Button>().Select(b => b.Text).OrderBy(s => s).ToArray();
-                    TestShell.Click(f, "No");
+                    Click(f, "No");
                 });
                 Assert.Equal(new[] { "No", "Yes" }, buttons);
                 Assert.Equal(new[] { "A", "B" }, Stored(t));
 
-                TestShell.Answer(() => Click(Icon(t, "B"), MouseButtons.Right), f => TestShell.Click(f, "Yes"));
+                Answer(() => ClickTile(t, "B", MouseButtons.Right), f => Click(f, "Yes"));
                 Assert.Equal(new[] { "A" }, Stored(t));
                 Assert.Equal(new[] { "A" }, Recent(t));
                 Assert.Equal("A", t.Shell.SelectedSystemName);
 
-                TestShell.Answer(() => Click(Icon(t, "A"), MouseButtons.Right), f => TestShell.Click(f, "Yes"));
+                Answer(() => ClickTile(t, "A", MouseButtons.Right), f => Click(f, "Yes"));
                 Assert.Empty(Stored(t));
                 Assert.Empty(Recent(t));
                 Assert.Equal("", t.Shell.SelectedSystemName);
-                TabControl tabs = TestShell.Find<TabControl>(t.Shell, c => c.TabPages.OfType<WelcomeDocument>().Any());
-                Assert.Equal(new[] { "welcome" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Tag));
+                Assert.Equal(new[] { "welcome" }, t.Documents().Select(p => p.Tag));
             }
         }
 
@@ -284,13 +250,13 @@ namespace UI.Tests
                 File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
                 Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
                 List<uxDtoHowTo> howTos = t.Platform.GetHowTos();
-                Action<uxDtoHowTo> click = h => TestShell.Raise(TestShell.Find<NRichTextLabel>(Welcome(t), l => l.Text == h.Title), "OnClick", EventArgs.Empty);
+                Action<uxDtoHowTo> click = h => Press(Find<NRichTextLabel>(Welcome(t), l => l.Text == h.Title));
                 string path = Environment.GetEnvironmentVariable("PATH");
                 try
                 {
                     Environment.SetEnvironmentVariable("PATH", none);
                     click(howTos[0]);
-                    Assert.Single(TestShell.Find<ListView>(t.Shell).Items);
+                    Assert.Single(Find<ListView>(t.Shell).Items);
 
                     Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
                     howTos.ForEach(click);
@@ -311,16 +277,16 @@ namespace UI.Tests
             using (var t = new TestShell())
             {
                 string wizardText = Icon(t, "newwizard").m_label.Text;
-                NGrouper drop = TestShell.Find<NGrouper>(Welcome(t), g => g.Name == "m_gDropArea");
+                NGrouper drop = Named<NGrouper>(Welcome(t), "m_gDropArea");
                 Func<bool[]> state = () => new[] { drop.Visible, Icon(t, "eabuilder").Visible, Icon(t, "eawizard").Visible,
                     Icon(t, "newea").Enabled, Icon(t, "newwizard").Enabled };
 
-                Click(Icon(t, "newea"));
+                ClickTile(t, "newea");
                 Assert.Equal(new[] { true, true, false, false, true }, state());
                 // The tile enabled again reads as it did at first.
                 Assert.Equal(wizardText, Icon(t, "newwizard").m_label.Text);
 
-                Click(Icon(t, "newwizard"));
+                ClickTile(t, "newwizard");
                 Assert.Equal(new[] { false, false, true, true, false }, state());
             }
         }
