@@ -227,6 +227,7 @@ namespace UI.Controls
                         parmControl.PDataType = parm.DataType;
                         parmControl.PName = parm.Name + ":";
                         parmControl.PValue = GetValue(parm);
+                        parmControl.PDefaultValue = parm.DefaultValue;
                         parmControl.Dock = DockStyle.Top;
                         parmControl.ReadOnly = parm.bReadOnly;
                         if (parmControl.IsParm)
@@ -327,6 +328,7 @@ namespace UI.Controls
                 };
                 parmControl.PName = variable.Name + ":";
                 parmControl.PValue = variable.Value;
+                parmControl.PDefaultValue = variable.DefaultValue;
                 parmControl.Dock = DockStyle.Top;
                 parmControl.ReadOnly = variable.bReadOnly;
 

@@ -111,6 +111,16 @@ namespace UI.Controls
             {
                 m_table.RowCount += 1;
                 m_table.RowStyles.Insert(i, new RowStyle(SizeType.AutoSize));
+                // The rows from the target index on move down by one, the mirror of
+                // RemoveConditon, so the new row goes in between.
+                for (int row = m_table.RowCount - 2; row >= i; row--)
+                {
+                    Control conditon = m_table.GetControlFromPosition(0, row);
+                    if (conditon != null)
+                    {
+                        m_table.SetRow(conditon, row + 1);
+                    }
+                }
             }
 
             //add a new condition

@@ -136,7 +136,7 @@ namespace UI.Controls
 
         private void M_pictureBox_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start(m_buyLink);
+            OpenLink(m_buyLink);
         }
 
         /// <summary>
@@ -662,16 +662,23 @@ namespace UI.Controls
                 uxDtoHowTo howto = (rtl.Tag as uxDtoHowTo);
                 if (howto != null)
                 {
-                    // Without a browser to open it the link is logged, not a crash.
-                    try
-                    {
-                        m_platformService.OpenWebPage(howto.Link);
-                    }
-                    catch (Exception ex)
-                    {
-                        m_shellService.Log(ex);
-                    }
+                    OpenLink(howto.Link);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Without a browser to open it the link is logged, not a crash.
+        /// </summary>
+        private void OpenLink(string link)
+        {
+            try
+            {
+                m_platformService.OpenWebPage(link);
+            }
+            catch (Exception ex)
+            {
+                m_shellService.Log(ex);
             }
         }
 

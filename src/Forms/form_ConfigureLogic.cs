@@ -38,6 +38,8 @@ namespace UI.Forms
             this.DockManager.DocumentStyle.ImageList.Images.Add(ShellService.Get("logic"));
             NUIDocument doc = new NUIDocument(_T("Configure"), this.DockManager.DocumentStyle.ImageList.Images.Count - 1);
             m_config = new cLogicConfigure(this, m_logic);
+            // Conditions added, removed or edited on the tab report here.
+            m_config.Change += (sender, changed) => EchoChange(sender as Control, changed);
             m_config.ReadOnly = m_logic.bReadOnly;
             m_cfgControls.Add(m_config);
             m_config.Dock = DockStyle.Fill;
@@ -82,6 +84,10 @@ namespace UI.Forms
 
         protected override void LoadData()
         {
+            if (!String.IsNullOrEmpty(m_logic.Comment))
+            {
+                Notes.NoteText = m_logic.Comment;
+            }
             Dirty = false;
         }
 

@@ -18,7 +18,7 @@ namespace UI.Forms
         /// The loop object is edited in place: SaveData writes the trimmed name straight back into
         /// it.
         /// </summary>
-        public form_ConfigureLoop(IShellService shellService, IPlatformService platformService, UxDto.uxDtoLoop loop) : base(shellService, platformService, loop, false)
+        public form_ConfigureLoop(IShellService shellService, IPlatformService platformService, UxDto.uxDtoLoop loop, bool newElement = false) : base(shellService, platformService, loop, newElement)
         {
             InitializeComponent();
         

@@ -74,16 +74,22 @@ namespace Platform
             if (!string.IsNullOrWhiteSpace(start?.Comment))
                 lines.AddRange(Lines(start.Comment));
 
-            List<string> inputs = system.System.Parameters.Where(p => !p.DeleteFromModel).Select(p =>
+            // The inputs in their DisplayOrder, as the Input Manager shows them.
+            List<uxDtoVariable> declared = system.System.Parameters.Where(p => !p.DeleteFromModel).OrderBy(p => p.DisplayOrder).ToList();
+            List<string> inputs = declared.Select(p =>
                 (p.bOnInputList ? "input " : "") + p.DataType + " " + Identifier(p.Name, errors) + " = " + ValueOf(p, system.System.Name, errors) + ";").ToList();
             // The variable dialog offers "integer" for MQL's int, and "void" for an element that
             // holds no value: it is not declared.
             List<string> variables = system.Elements.OfType<uxDtoVariable>().Where(v => v.DataType != "void").Select(v =>
                 (v.DataType == "integer" ? "int" : v.DataType) + " " + Identifier(v.Name, errors) + ";").Distinct().ToList();
-            IEnumerable<List<string>> functions = system.Elements.OfType<uxDtoFunction>()
+            List<string> functions = system.Elements.OfType<uxDtoFunction>()
                 .Where(f => f.FunctionTypeType == "function-mql" && f.CodeType != "native-snippet" && !string.IsNullOrWhiteSpace(f.Code))
-                .Select(f => f.Code.Trim()).Distinct().Select(Lines);
-            foreach (List<string> section in new[] { inputs, variables }.Concat(functions).Where(s => s.Count > 0))
+                .Select(f => f.Code.Trim()).Distinct().ToList();
+            // A name declared twice, by two inputs or two function bodies, does not compile.
+            foreach (string name in declared.Select(p => p.Name).Concat(functions.Select(f => m_prototype.Match(f).Groups[2].Value))
+                .Where(n => n != "").GroupBy(n => n).Where(g => g.Count() > 1).Select(g => g.Key))
+                errors.Add("\"" + name + "\" " + _T("is declared twice"));
+            foreach (List<string> section in new[] { inputs, variables }.Concat(functions.Select(Lines)).Where(s => s.Count > 0))
             {
                 lines.Add("");
                 lines.AddRange(section);

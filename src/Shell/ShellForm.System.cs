@@ -105,7 +105,8 @@ namespace Shell
         /// <summary>
         /// Opens the dialog of the element at index, or of a new element to append (index -1), on
         /// a copy; OK, or "Save" under Done that keeps the dialog open, puts the copy in the
-        /// system and saves the system.
+        /// system and saves the system. A stored element keeps what the dialog wrote into it
+        /// whichever button closes it (e.g. form_ParmAdvanced's OK); a new one is added on OK.
         /// </summary>
         void EditElement(int index, uxDtoElement newElement)
         {
@@ -124,7 +125,7 @@ namespace Shell
                     f = new form_ConfigureLogic(this, m_platform, element, isNew);
                     break;
                 case "loop":
-                    f = new form_ConfigureLoop(this, m_platform, (uxDtoLoop)element);
+                    f = new form_ConfigureLoop(this, m_platform, (uxDtoLoop)element, isNew);
                     break;
                 default:
                     f = new form_ConfigureVariable(this, m_platform, (uxDtoVariable)element, !isNew);
@@ -132,7 +133,7 @@ namespace Shell
             }
             // "Save" sets OK and cancels the close.
             f.FormClosing += (s, e) => { if (e.Cancel && f.DialogResult == DialogResult.OK) index = PutElement(f, index); };
-            if (f.ShowDialog(this) == DialogResult.OK)
+            if (f.ShowDialog(this) == DialogResult.OK || index >= 0)
                 PutElement(f, index);
             f.Dispose();
         }
@@ -143,7 +144,7 @@ namespace Shell
         /// </summary>
         int PutElement(form_ConfigureBase f, int index)
         {
-            if (f is form_ConfigureStart)
+            if (f is form_ConfigureStart && f.DialogResult == DialogResult.OK)
                 m_platform.OptionsSave(((form_ConfigureStart)f).OptionControls.Select(c => c.Option));
             uxDtoElement element = m_platform.Clone(f.ExtensionData, f.ExtensionData.ElementGuid);
             if (index < 0)
@@ -217,10 +218,13 @@ namespace Shell
         /// Runs a script, one command a line (README): "system NAME" creates and opens a new
         /// system, "add ITEM" appends a library function or a logic, loop or variable element.
         /// Blank lines and lines starting with '#' are skipped. A wrong line is logged and stops
-        /// the run with false.
+        /// the run with false. A test starts with no system open, so what the functional tests
+        /// delete after it is never the user's system.
         /// </summary>
         public bool Interpreter(string[] commands, bool test)
         {
+            if (test)
+                CloseSystem(true);
             int number = 0;
             foreach (string raw in commands)
             {

@@ -92,6 +92,17 @@ namespace Nevron.UI.WinForm.Controls
         }
 
         /// <summary>
+        /// The node under the mouse is selected as the button goes down, before MouseClick.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            TreeNode node = GetNodeAt(e.Location);
+            if (node != null)
+                SelectedNode = node;
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
         /// Index of image in the tree's image list, which is made on first use with a blank image 0
         /// for nodes without one.
         /// </summary>

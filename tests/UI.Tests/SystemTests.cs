@@ -201,10 +201,11 @@ namespace UI.Tests
         }
 
         [Fact]
-        public void LogicDialogSavesItsCondition()
+        public void LogicDialogSavesItsConditionAndKeepsItsNote()
         {
             using (var t = Open("logic"))
             {
+                t.Platform.CurrentSystem.Elements[1].Comment = "why";
                 Edit(t, 1, f =>
                 {
                     var condition = Find<cLogicCondition>(f);
@@ -215,34 +216,42 @@ namespace UI.Tests
                 });
                 uxDtoCondition c = Stored(t).Elements[1].Conditions.Single();
                 Assert.Equal(new[] { "Bid", "GreaterThan", "Ask" }, new[] { c.LeftOperand, c.Operator, c.RightOperand });
+                Assert.Equal("why", Stored(t).Elements[1].Comment);
             }
         }
 
         [Fact]
-        public void AConditionAddedToAStoredLogicEnablesDoneAndIsSaved()
+        public void AConditionAddedToAStoredLogicEnablesDoneAndGoesAfterTheClickedOne()
         {
             using (var t = Open("logic"))
             {
+                // Add on the condition clicked puts a new one right after it.
+                Func<Form, string, string, cLogicCondition> add = (f, left, right) =>
+                {
+                    var condition = Find<cLogicCondition>(f, c => c.LeftOperand.Text == left);
+                    Find<cLogicConfigure>(f).ActiveControl = condition;
+                    MouseClick(condition.AddButton);
+                    var added = Find<cLogicCondition>(f, c => c.Index == condition.Index + 1);
+                    added.LeftOperand.Text = right;
+                    added.RightOperand.Text = "Low";
+                    return added;
+                };
                 Edit(t, 1, f =>
                 {
                     var condition = Find<cLogicCondition>(f);
                     condition.LeftOperand.Text = "Bid";
                     condition.RightOperand.Text = "Ask";
+                    add(f, "Bid", "Close");
                     Done(f);
                 });
                 Edit(t, 1, f =>
                 {
-                    var condition = Find<cLogicCondition>(f);
                     Assert.False(Find<Button>(f, b => b.Text == "Done").Enabled);
-                    Find<cLogicConfigure>(f).ActiveControl = condition;
-                    MouseClick(condition.AddButton);
-                    var added = Find<cLogicCondition>(f, c => c != condition);
+                    add(f, "Bid", "High");
                     Assert.True(Find<Button>(f, b => b.Text == "Done").Enabled);
-                    added.LeftOperand.Text = "High";
-                    added.RightOperand.Text = "Low";
                     Done(f);
                 });
-                Assert.Equal(new[] { "Bid", "High" }, Stored(t).Elements[1].Conditions.Select(c => c.LeftOperand));
+                Assert.Equal(new[] { "Bid", "High", "Close" }, Stored(t).Elements[1].Conditions.Select(c => c.LeftOperand));
             }
         }
 
@@ -293,7 +302,30 @@ namespace UI.Tests
                 var function = Stored(t).Elements[2];
                 Assert.Equal("Variable1", Parm(function, "lots").Value);
                 Assert.Equal("5", Parm(function, "slippage").Value);
+                Assert.Equal("3", Parm(function, "slippage").DefaultValue);
                 Assert.Equal(new[] { "Bid", "False" }, Parm(function, "price").NVPs.Select(n => n.Value));
+            }
+        }
+
+        [Fact]
+        public void AStoredFunctionKeepsWhatItsDialogWroteInWhicheverButtonClosesIt()
+        {
+            using (var t = Open("fnOpenOrder"))
+            {
+                Edit(t, 1, Then(f =>
+                {
+                    Press(Find<Button>(Parameter(f, "price"), b => b.Text.StartsWith("Advanced")));
+                    Parameter(f, "lots").ValueTextBox.Text = "2";
+                    Cancel(f);
+                }), f =>
+                {
+                    Press(Find<CheckBox>(f, c => c.Text == "Normalize"));
+                    Find<RadioButton>(f, r => r.Text == "Bid").Checked = true;
+                    f.AcceptButton.PerformClick();
+                });
+                var function = Stored(t).Elements[1];
+                Assert.Equal(new[] { "Bid", "False" }, Parm(function, "price").NVPs.Select(n => n.Value));
+                Assert.Null(Parm(function, "lots").Value);
             }
         }
 
@@ -364,14 +396,14 @@ namespace UI.Tests
                 Edit(t, 1, f =>
                 {
                     var code = Find<cFunctionConfigureCode>(f);
-                    code.AiPrompt.Text = "bar up";
+                    code.AiPrompt.Text = "bar\r\nup";
                     Press(Find<Button>(code, b => b.Text == "Ask AI"));
                     Press(Find<Button>(code, b => b.Text == "Add Notes"));
                     Done(f);
                 });
                 var function = (uxDtoFunction)Stored(t).Elements[1];
                 Assert.Equal("BarUp", function.Name);
-                Assert.StartsWith("// bar up", function.Code);
+                Assert.StartsWith("// bar up\n", function.Code);
                 Assert.Contains("BarUp", function.Comment);
                 Build(t);
                 Assert.Contains("   BarUp();", Built(t));
@@ -386,9 +418,13 @@ namespace UI.Tests
                 t.Platform.OptionsSave(new[] { new uxDtoOption { Name = "Admin", Value = "true" } });
                 Edit(t, 1, f =>
                 {
+                    Tab(f, "Menu");
                     var tree = Find<NTreeViewEx>(Find<cFunctionConfigureTreeMenu>(f));
-                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Candles").Nodes[0];
-                    MouseClick(tree);
+                    TreeNode node = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Candles").Nodes[0];
+                    node.EnsureVisible();
+                    var e = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0);
+                    Raise(tree, "OnMouseDown", e);
+                    Raise(tree, "OnMouseClick", e);
                     Raise(tree, "OnMouseLeave", EventArgs.Empty);
                     Done(f);
                 });
@@ -450,7 +486,8 @@ namespace UI.Tests
             {
                 AddFromTree(t, "Orders", "fnOpenOrder", Done);
                 AddFromTree(t, "Elements", "Loop", Cancel);
-                Assert.Equal(new[] { "1. start: Start", "2. function: fnOpenOrder" }, Lines(t));
+                AddFromTree(t, "Elements", "Loop", Done);
+                Assert.Equal(new[] { "1. start: Start", "2. function: fnOpenOrder", "3. loop: Loop1" }, Lines(t));
                 var added = (uxDtoFunction)Stored(t).Elements[1];
                 Assert.Equal(t.Shell.SelectedSystemGuid, added.SystemGuid);
                 Assert.Equal(new[] { "type", "lots", "price", "slippage", "magic" }, added.Parameters.Select(p => p.Name));
@@ -533,6 +570,26 @@ namespace UI.Tests
         }
 
         [Fact]
+        public void BuildDeclaresTheInputsInTheirOrderAndRefusesANameDeclaredTwice()
+        {
+            using (var t = Open("fnOpenOrder", "fnOpenOrder"))
+            {
+                var inputs = t.Platform.CurrentSystem.System.Parameters;
+                inputs.Add(new uxDtoVariable { Name = "Lots", DataType = "double", Value = "0.1", DisplayOrder = 2, bOnInputList = true });
+                inputs.Add(new uxDtoVariable { Name = "MAPeriod", DataType = "int", Value = "14", DisplayOrder = 1, bOnInputList = true });
+                Build(t);
+                Assert.Contains("\r\ninput int MAPeriod = 14;\r\ninput double Lots = 0.1;\r\n", Built(t));
+
+                File.Delete(Path.Combine(t.Dir, "output", "S.mq4"));
+                inputs.Add(new uxDtoVariable { Name = "MAPeriod", DataType = "int", Value = "20", DisplayOrder = 3 });
+                ((uxDtoFunction)t.Platform.CurrentSystem.Elements[2]).Code += "\n// edited";
+                Build(t);
+                Assert.Equal(new[] { "Error|S|\"MAPeriod\" is declared twice", "Error|S|\"fnOpenOrder\" is declared twice" }, Errors(t));
+                Assert.False(File.Exists(Path.Combine(t.Dir, "output", "S.mq4")));
+            }
+        }
+
+        [Fact]
         public void BuildWritesIntForIntegerAndDeclaresNoVoidVariable()
         {
             using (var t = Open("variable", "variable"))
@@ -572,18 +629,23 @@ namespace UI.Tests
                 File.WriteAllLines(Path.Combine(folder, "fail.tst"), new[] { "system FtFail", "add Alert" });
                 File.WriteAllText(Path.Combine(folder, "FtFail.mq4"), Mql("FtFail"));
                 File.WriteAllLines(Path.Combine(folder, "bad.tst"), new[] { "system FtBad", "add nothing" });
+                File.WriteAllLines(Path.Combine(folder, "taken.tst"), new[] { "system Beta" });
                 t.Platform.OptionsSave(new[] { new uxDtoOption { Name = "FunctionalTestFolder", Value = folder } });
+                Assert.True(t.Shell.Interpreter(new[] { "system Beta" }, false));
 
                 t.Menu("System", "Run Functional Tests", f => Click(f, "Yes"));
                 Assert.Equal(new[]
                 {
                     "TestFail|bad.tst|QS file error, drawing not created",
                     "TestFail|fail.tst|MQL code not equal",
-                    "TestSuccess|pass.tst|Text successful, no errors"
+                    "TestSuccess|pass.tst|Text successful, no errors",
+                    "TestFail|taken.tst|QS file error, drawing not created",
+                    "TestFail|taken.tst|System not deleted from database"
                 }, Errors(t).Where(r => r.StartsWith("Test")).OrderBy(r => r.Split('|')[1]));
-                Assert.Empty(t.Platform.GetLatestSystem(10));
+                // The user's system is closed for the tests, and kept.
+                Assert.Equal(new[] { "Beta" }, t.Platform.GetLatestSystem(10).Select(s => s.Name));
                 Assert.Equal("", t.Shell.SelectedSystemName);
-                Assert.Null(Find<cWelcomeIcon>(t.Shell, i => !string.IsNullOrEmpty(i.IconType.ElementGuid)));
+                Assert.Null(Find<cWelcomeIcon>(t.Shell, i => !string.IsNullOrEmpty(i.IconType.ElementGuid) && i.IconType.DisplayName != "Beta"));
             }
         }
 

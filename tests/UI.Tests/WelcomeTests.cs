@@ -240,7 +240,7 @@ namespace UI.Tests
         /// and then a script that writes down the link it was given.
         /// </summary>
         [Fact]
-        public void HowToLinkClickOpensItsLinkOrLogsThatItCannot()
+        public void HowToLinksAndTheOfferOpenTheirLinkOrLogThatTheyCannot()
         {
             using (var t = new TestShell())
             {
@@ -256,7 +256,8 @@ namespace UI.Tests
                 {
                     Environment.SetEnvironmentVariable("PATH", none);
                     click(howTos[0]);
-                    Assert.Single(Find<ListView>(t.Shell).Items);
+                    Press(Find<PictureBox>(Welcome(t)));
+                    Assert.Equal(2, Find<ListView>(t.Shell).Items.Count);
 
                     Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
                     howTos.ForEach(click);
