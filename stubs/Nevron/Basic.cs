@@ -92,13 +92,14 @@ namespace Nevron.UI.WinForm.Controls
         }
 
         /// <summary>
-        /// The node under the mouse is selected as the button goes down, before MouseClick.
+        /// The node under the mouse, its expand box aside, is selected as the button goes down,
+        /// before MouseClick.
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            TreeNode node = GetNodeAt(e.Location);
-            if (node != null)
-                SelectedNode = node;
+            TreeViewHitTestInfo hit = HitTest(e.Location);
+            if (hit.Node != null && hit.Location != TreeViewHitTestLocations.PlusMinus)
+                SelectedNode = hit.Node;
             base.OnMouseDown(e);
         }
 
