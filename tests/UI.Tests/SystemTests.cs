@@ -226,7 +226,7 @@ namespace UI.Tests
             using (var t = Open("logic"))
             {
                 // Add on the condition clicked puts a new one right after it.
-                Func<Form, string, string, cLogicCondition> add = (f, left, right) =>
+                Action<Form, string, string> add = (f, left, right) =>
                 {
                     var condition = Find<cLogicCondition>(f, c => c.LeftOperand.Text == left);
                     Find<cLogicConfigure>(f).ActiveControl = condition;
@@ -234,7 +234,6 @@ namespace UI.Tests
                     var added = Find<cLogicCondition>(f, c => c.Index == condition.Index + 1);
                     added.LeftOperand.Text = right;
                     added.RightOperand.Text = "Low";
-                    return added;
                 };
                 Edit(t, 1, f =>
                 {
