@@ -358,10 +358,11 @@ namespace UI.Controls
 
 
             // An unchecked symbol filter is stored as an empty string, while the other unchecked
-            // filters are stored as "-1". Symbol, OrderType, MagicNumber and Ticket must have been
-            // bound by LoadData before this runs.
-            this.Symbol.Value = m_cbSymbol.Checked ? this.m_cbSymbolValue.Items[this.m_cbSymbolValue.SelectedIndex].Text.Trim() : "";
-            this.OrderType.Value = this.m_cbOrderType.Checked ? this.m_cbOrderTypeValue.Items[this.m_cbOrderTypeValue.SelectedIndex].Text.Trim() : "-1";
+            // filters are stored as "-1". A checked symbol or order type whose saved value is no
+            // longer in its list (nothing selected) keeps that value. Symbol, OrderType,
+            // MagicNumber and Ticket must have been bound by LoadData before this runs.
+            this.Symbol.Value = m_cbSymbol.Checked ? (this.m_cbSymbolValue.SelectedIndex < 0 ? this.Symbol.Value : this.m_cbSymbolValue.Items[this.m_cbSymbolValue.SelectedIndex].Text.Trim()) : "";
+            this.OrderType.Value = this.m_cbOrderType.Checked ? (this.m_cbOrderTypeValue.SelectedIndex < 0 ? this.OrderType.Value : this.m_cbOrderTypeValue.Items[this.m_cbOrderTypeValue.SelectedIndex].Text.Trim()) : "-1";
             this.MagicNumber.Value = this.m_cbMagic.Checked ? this.m_tbMagic.Text.Trim() : "-1";
             this.Ticket.Value = this.m_cbTicket.Checked ? this.m_tbTicket.Text.Trim() : "-1";
         }

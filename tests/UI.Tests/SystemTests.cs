@@ -360,6 +360,15 @@ namespace UI.Tests
                 var function = Stored(t).Elements[1];
                 Assert.Equal("all:False|symbol:True|order:False|magic:True|ticket:False", UxUtil.GetNvpValue(function, "checked"));
                 Assert.Equal(new[] { "\"EURUSD\"", "42", "-1", "-1" }, new[] { "symbol", "magic", "type", "ticket" }.Select(n => Parm(function, n).Value));
+
+                // A saved symbol its list no longer holds is kept by the next save.
+                Parm(t.Platform.CurrentSystem.Elements[1], "symbol").Value = "\"XAUUSD\"";
+                Edit(t, 1, f =>
+                {
+                    Press(Named<CheckBox>(Find<cOrderSelection>(f), "m_cbMagic"));
+                    Done(f);
+                });
+                Assert.Equal(new[] { "\"XAUUSD\"", "-1" }, new[] { "symbol", "magic" }.Select(n => Parm(Stored(t).Elements[1], n).Value));
             }
         }
 
