@@ -38,9 +38,10 @@ namespace UI.Controls
             // Both services must be assigned before the _T calls below, since _T reads
             // PlatformService.
             m_platformService = platformService;
-            // Initialize button text.
-            m_true = this._T("true");
-            m_false = this._T("false");
+            // The stored bool values stay untranslated, as the build and the Admin option read
+            // them; only the button's Y and N are translated.
+            m_true = "true";
+            m_false = "false";
             m_yes = this._T("Y");
             m_no = this._T("N");
 
@@ -78,12 +79,12 @@ namespace UI.Controls
         /// </summary>
         void m_llReset_Click(object sender, EventArgs e)
         {
-            // A bool reset only redisplays m_option.Value and returns early. It opens no dialog
+            // A bool reset shows m_option.DefaultValue and returns early. It opens no dialog
             // and skips the compiler search.
             if(m_option.DataType == "bool")
             {
                 // Boolean options have two values - Y/N and True/False.
-                if(m_option.Value.ToLower() == this.m_true)
+                if(m_option.DefaultValue.ToLower() == this.m_true)
                 {
                     // Change Y/N if needed.
                     m_button.Text = this.m_yes;
@@ -145,6 +146,7 @@ namespace UI.Controls
                 // Update.
                 this.OptionValue = enter.Value;
             }
+            enter.Dispose();
         }
 
         void m_linkHelp_Click(object sender, EventArgs e)

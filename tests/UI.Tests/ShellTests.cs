@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Nevron.UI.WinForm.Controls;
@@ -30,6 +31,17 @@ namespace UI.Tests
                 var again = new PlatformService();
                 Assert.Equal("MT5", again.GetPlatform());
                 Assert.Equal("mq5", again.GetPlatformTextExtension());
+
+                // Reset puts a bool option back to its default, not to the value it had.
+                Action<string> admin = button => t.Menu("Tools", "Settings", f =>
+                {
+                    Press(Named<Control>(Find<cOptionBase>(f, o => o.OptionName == "Admin"), button));
+                    Done(f);
+                });
+                admin("m_button");
+                Assert.Equal("true", new PlatformService().GetOptionValue("Admin"));
+                admin("m_llReset");
+                Assert.Equal("false", new PlatformService().GetOptionValue("Admin"));
             }
         }
 
