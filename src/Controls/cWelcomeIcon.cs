@@ -83,8 +83,8 @@ namespace UI.Controls
 
         /// <summary>
         /// Write-only. Sets the enabled state of both the control and its label, then rebuilds the
-        /// label text. The tag's plain text is the source when not empty, otherwise the current
-        /// label text.
+        /// label text: enabled, the text Init gave; disabled, the tag's plain text when not empty,
+        /// otherwise the current label text.
         /// </summary>
         public bool IconEnable
         {
@@ -107,8 +107,8 @@ namespace UI.Controls
                 }
                 else
                 {
-                    // The text Init gave: display name, then the plain text in bold.
-                    this.m_label.Text = "<font face='Tahoma' color='black' size='8'>" + this.m_icontype.DisplayName + "</font><br><b>" + s + "</b></br>";
+                    // The text Init gave: display name, then the icon text in bold.
+                    this.m_label.Text = "<font face='Tahoma' color='black' size='8'>" + this.m_icontype.DisplayName + "</font><br><b>" + this.m_icontype.IconText + "</b></br>";
                 }
             }
         }

@@ -289,6 +289,13 @@ namespace UI.Tests
 
                 ClickTile(t, "newwizard");
                 Assert.Equal(new[] { false, false, true, true, false }, state());
+
+                // So does a tile without icon text, on a Welcome page built anew.
+                t.Platform.GetWelcomeIcons().First(i => i.Name == "newwizard").IconText = "";
+                t.Menu("Tools", "Language", f => Find<NListBox>(f).SelectedIndex = 1);
+                wizardText = Icon(t, "newwizard").m_label.Text;
+                ClickTile(t, "newea");
+                Assert.Equal(wizardText, Icon(t, "newwizard").m_label.Text);
             }
         }
     }
