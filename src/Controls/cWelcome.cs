@@ -33,14 +33,14 @@ namespace UI.Controls
        List<cWelcomeIcon> m_iconList    = new List<cWelcomeIcon>();
        System.Collections.ArrayList m_icons = new System.Collections.ArrayList();
         /// <summary>
-        /// Static, so the value outlives any single page and is shared by every instance. It holds
-        /// the recent-system names last rendered, and constructing with reset clears it so the next
-        /// RefreshIcons rebuilds.
+        /// The recent-system names this page last rendered; a new page starts empty, so its first
+        /// RefreshIcons builds its recent icons.
         /// </summary>
-        static string m_systems = "";
+        string m_systems = "";
         bool m_reset = false;
 
         string m_buyLink = "https://www.vendor.example/builder-advantage-club/";
+        ToolTip m_offerTip = new ToolTip();
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TableLayoutPanel m_tableMain;
@@ -71,8 +71,8 @@ namespace UI.Controls
             m_lblWelcome.Visible = false;
 
             m_reset = reset;
-            // Clearing the shared cache forces the recent list to be rebuilt instead of matching
-            // the last render.
+            // Clearing the cache forces the recent list to be rebuilt instead of matching the last
+            // render.
             if (reset) {
                 m_systems = "";
             }
@@ -129,8 +129,7 @@ namespace UI.Controls
 
         private void M_pictureBox_MouseHover(object sender, EventArgs e)
         {
-            ToolTip tt = new ToolTip();
-            tt.SetToolTip(m_pictureBox, "Click Here: Join Today");
+            m_offerTip.SetToolTip(m_pictureBox, "Click Here: Join Today");
             m_shellService.Log("Join Today:" + m_buyLink);
         }
 
@@ -434,11 +433,12 @@ namespace UI.Controls
 
                 Cursor.Current = current;
             }
+            openFileDialog1.Dispose();
         }
 
         /// <summary>
-        /// A left click acts on the icon and a right click offers deletion. Other buttons are
-        /// ignored.
+        /// A left click acts on the icon and a right click offers the deletion of a recent system.
+        /// Other buttons are ignored.
         /// </summary>
         private void MouseClickEvent(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -633,7 +633,8 @@ namespace UI.Controls
             {
                 cWelcomeIcon icon = (label.Parent as cWelcomeIcon);
 
-                if (icon != null)
+                // Only a recent-system icon, which carries its system's ElementGuid, is deleted.
+                if (icon != null && !string.IsNullOrEmpty(icon.IconType.ElementGuid))
                 {
 
                     UI.Forms.form_TaskDialog frm = new UI.Forms.form_TaskDialog(_T("Delete ") + icon.IconType.DisplayName + " ?",
@@ -779,6 +780,8 @@ namespace UI.Controls
             {
                 components.Dispose();
             }
+            if (disposing)
+                m_offerTip.Dispose();
             base.Dispose(disposing);
         }
 
