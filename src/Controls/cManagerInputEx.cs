@@ -59,6 +59,7 @@ namespace UI.Controls
             m_btnUp.Click += M_btnUp_Click;
             m_btnDown.Click += M_btnDown_Click;
             m_btnEdit.Click += M_btnEdit_Click;
+            m_TabControl.SelectedIndexChanged += m_TabControl_SelectedTabChanged;
         }
 
         /// <summary>
@@ -493,9 +494,15 @@ namespace UI.Controls
                 return m_listviews[0];
         }
 
+        /// <summary>
+        /// Edit, up and down follow the row count of the tab now shown, as after an add or delete.
+        /// </summary>
         private void m_TabControl_SelectedTabChanged(object sender, EventArgs e)
         {
-
+            bool rows = GetActiveList().Items.Count > 0;
+            m_btnEdit.Enabled = rows;
+            m_btnUp.Enabled = rows;
+            m_btnDown.Enabled = rows;
         }
 
         protected override void Dispose(bool disposing)
