@@ -62,6 +62,7 @@ namespace UI.Controls
 			m_cmData.TextBoxMessage.Enabled = m_cmData.CheckBoxSendMessage.Checked;
 			m_cmData.ButtonChoose.Enabled = m_cmData.CheckBoxSendMessage.Checked;
 			m_cmData.CheckBoxLastError.Enabled = m_cmData.CheckBoxSendMessage.Checked;
+			m_cmData.CheckBoxThisValue.Enabled = m_cmData.CheckBoxSendMessage.Checked;
 			// This handler is attached before LoadData so that loaded values also update which
 			// controls are enabled.
 			m_cmData.CheckBoxSendMessage.CheckedChanged += new EventHandler(CheckBoxSendMessage_CheckedChanged);
@@ -90,6 +91,7 @@ namespace UI.Controls
 			{
 				MessageData.TextBoxData.Text = dialog.SelectedName;
 			}
+			dialog.Dispose();
 		}
 
 		private void CheckBoxSendMessage_CheckedChanged(object sender, EventArgs e)
