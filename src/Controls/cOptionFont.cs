@@ -21,13 +21,16 @@ namespace UI.Controls
             // A blank value falls back to 12.0. Single.Parse uses the current culture, so any
             // other text must be a number in that culture.
             string value = string.IsNullOrWhiteSpace(this.OptionValue.Trim()) ? "12.0" : this.OptionValue.Trim();
-            FontDialog dlg = new FontDialog { Font = new Font("", Single.Parse(value)) };
+            Font font = new Font("", Single.Parse(value));
+            FontDialog dlg = new FontDialog { Font = font };
             if(dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // Only the point size is stored, and the chosen face is dropped. ToString uses the
                 // same culture as the Parse above.
                 this.OptionValue = dlg.Font.Size.ToString();
             }
+            dlg.Dispose();
+            font.Dispose();
         }
         #endregion
  

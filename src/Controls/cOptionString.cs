@@ -32,6 +32,7 @@ namespace UI.Controls
                     // Got it.
                     value = prompt.Value;
                 }
+                prompt.Dispose();
             }
             else
             {
@@ -41,6 +42,7 @@ namespace UI.Controls
                     // Got it.
                     value = enter.Value;
                 }
+                enter.Dispose();
             }
 
             // An empty result, whether from cancel or from clearing the box, leaves the old value.

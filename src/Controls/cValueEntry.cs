@@ -109,6 +109,7 @@ namespace UI.Controls
                 {
                     m_rtbValue.Text = form.SelectedName;
                 }
+                form.Dispose();
             }
         }
 
@@ -122,6 +123,7 @@ namespace UI.Controls
                 {
                     m_tbOffsetValue.Text = form.SelectedName;
                 }
+                form.Dispose();
 
                 
             }

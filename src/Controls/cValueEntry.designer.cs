@@ -17,6 +17,8 @@ namespace UI.Controls
             {
                 components.Dispose();
             }
+            if (disposing && m_italic != null)
+                m_italic.Dispose();
             base.Dispose(disposing);
         }
 
