@@ -589,6 +589,8 @@ namespace UI.Controls
 
             // m_comboBoxPrompts
             m_comboBoxPrompts.Dock = DockStyle.Fill;
+            // A pick list only: Mono's edit box fails on the prompts' line breaks.
+            m_comboBoxPrompts.DropDownStyle = ComboBoxStyle.DropDownList;
             m_comboBoxPrompts.FormattingEnabled = true;
             m_comboBoxPrompts.Location = new Point(3, 3);
             m_comboBoxPrompts.Name = "m_comboBoxPrompts";
