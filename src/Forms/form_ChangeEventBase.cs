@@ -111,14 +111,15 @@ namespace UI.Forms
             }
             else if (control is NComboBox)
             {
-                // Combo and list selections are compared by index, e.g. "2", not by item text.
+                // Combo and list selections are compared by index, e.g. "2", not by item text;
+                // only a plain combo box is compared by its text.
                 text = (control as NComboBox).SelectedIndex.ToString();
                 if (loadEvent) (control as NComboBox).SelectedIndexChanged += new EventHandler(Change_Event);
                 return true;
             }
             else if (control is ComboBox)
             {
-                text = (control as ComboBox).SelectedText;
+                text = (control as ComboBox).Text;
                 if (loadEvent) (control as ComboBox).SelectedIndexChanged += new EventHandler(Change_Event);
                 return true;
             }
@@ -161,10 +162,10 @@ namespace UI.Forms
             else if (control is NTreeViewEx)
             {
                 NTreeViewEx thisControl = control as NTreeViewEx;
-                // With no selection, the first node's text is used.
+                // With no selection, the first node's text is used, or "" when there is none.
                 text = thisControl.SelectedNodes != null && thisControl.SelectedNodes.Length > 0 ?
                     thisControl.SelectedNodes[0].Text : 
-                    thisControl.Nodes[0].Text;
+                    thisControl.Nodes.Count > 0 ? thisControl.Nodes[0].Text : "";
                 // Tree views are checked when the mouse leaves, not when the selection changes.
                 if (loadEvent) thisControl.MouseLeave += new EventHandler(Change_Event);
                 return true;

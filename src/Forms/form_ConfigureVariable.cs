@@ -47,8 +47,8 @@ namespace UI.Forms
             this.Size = new Size(this.Size.Width, 425 + 100);
             this.m_dpBottom.SizeInfo.PrefferedSize = new Size(this.m_dpBottom.SizeInfo.PrefferedSize.Width, 145);
 
-            // When showConfigure is false, m_config stays null. LoadData, ReadOnly and UpdateForm
-            // check for that.
+            // When showConfigure is false, m_config stays null. LoadData, ReadOnly, UpdateForm and
+            // DocumentManager_ActiveDocumentChanged check for that.
             if (showConfigure)
             {
                 this.DockManager.DocumentStyle.ImageList.Images.Add(ShellService.Get("properties"));
@@ -150,7 +150,7 @@ namespace UI.Forms
             {
                 // For a void type the assigned value is forced to "//void" and the value entry is
                 // locked.
-                if (m_config.DataType.ToLower() == ("void"))
+                if ((m_config != null) && m_config.DataType.ToLower() == ("void"))
                 {
                     m_assign.OffsetEnableValue.Enabled = false;
                     m_assign.AssignedValue = "//void";
@@ -165,7 +165,7 @@ namespace UI.Forms
                     // typed value is kept.
                     if (m_assign.AssignedValue == "//void")
                         m_assign.ValueEntry.Value.Text = m_variable.Value;
-                    if (m_config.DataType.ToLower() == ("double") || m_config.DataType.ToLower() == ("integer"))
+                    if ((m_config != null) && (m_config.DataType.ToLower() == ("double") || m_config.DataType.ToLower() == ("integer")))
                     {
                         m_assign.OffsetEnableValue.Enabled = true;
                         m_assign.EnableOffsetControlsValue();

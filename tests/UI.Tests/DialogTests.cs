@@ -110,6 +110,15 @@ namespace UI.Tests
                 Assert.True(variable.Offset.bOffsetEnabled);
                 Assert.Equal("2", variable.Offset.OffsetValue);
                 Assert.Contains("-", variable.Offset.Action);
+
+                // Without the Configure tab the stored variable opens on its Assignment tab.
+                using (var f = new form_ConfigureVariable(t.Shell, t.Platform, variable, true, showConfigure: false))
+                {
+                    f.Show();
+                    Find<cValueEntry>(f).Value.Text = "7";
+                    Done(f);
+                }
+                Assert.Equal("7", variable.Value);
             }
         }
 

@@ -401,14 +401,21 @@ namespace UI.Tests
         {
             using (var t = Open("fnCandleClosedHigh"))
             {
+                bool picked = false;
                 Edit(t, 1, f =>
                 {
                     var code = Find<cFunctionConfigureCode>(f);
+                    // A sample prompt picked stays an edit after the prompt box is typed back.
+                    string hint = code.AiPrompt.Text;
+                    code.Prompts.SelectedIndex = 1;
+                    code.AiPrompt.Text = hint;
+                    picked = Find<Button>(f, b => b.Text == "Done").Enabled;
                     code.AiPrompt.Text = "bar\r\nup";
                     Press(Find<Button>(code, b => b.Text == "Ask AI"));
                     Press(Find<Button>(code, b => b.Text == "Add Notes"));
                     Done(f);
                 });
+                Assert.True(picked);
                 var function = (uxDtoFunction)Stored(t).Elements[1];
                 Assert.Equal("BarUp", function.Name);
                 Assert.StartsWith("// bar up\n", function.Code);
@@ -439,6 +446,17 @@ namespace UI.Tests
                 var function = Stored(t).Elements[1];
                 Assert.Equal(new[] { "Candles", "fnCandleClosedHigh" }, function.DisplayInfoes.OrderBy(d => d.DisplayOrder).Select(d => d.TreeviewMenuPath));
                 Assert.Equal(3, function.DisplayInfoes.Last().IconIndexMedium);
+
+                // With no menus the tree is empty, and an edit still enables Done.
+                t.Platform.GetTreeViewMenus().Clear();
+                bool enabled = false;
+                Edit(t, 1, f =>
+                {
+                    Find<cButtonsSave>(f).Value.Text = "Alert2";
+                    enabled = Find<Button>(f, b => b.Text == "Done").Enabled;
+                    Cancel(f);
+                });
+                Assert.True(enabled);
             }
         }
 

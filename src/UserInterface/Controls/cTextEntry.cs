@@ -56,6 +56,7 @@ namespace UserInterface.Controls
             {
                 TextBoxControl.Text = f.SelectedName;
             }
+            f.Dispose();
         }
 
         /// <summary>
@@ -84,8 +85,8 @@ namespace UserInterface.Controls
         }
         public String EntryValue
         {
-            get { return m_gbName.HeaderItem.Text; }
-            set { m_gbName.HeaderItem.Text = value; }
+            get { return m_tbValue.Text; }
+            set { m_tbValue.Text = value; }
         }
 
         public TextBox TextBoxControl { get { return m_tbValue;
