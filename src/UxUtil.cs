@@ -36,6 +36,7 @@ namespace UI
                 shellService.LoadSystem(f.Value, null);
                 Cursor.Current = oldCursor;
             }
+            f.Dispose();
         }
 
         public static void OpenSystemPrompt(IShellService shellService, IPlatformService platformService)

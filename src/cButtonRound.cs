@@ -84,6 +84,9 @@ namespace UI
                 {
                     components.Dispose();
                 }
+                // A button the owner added to its form goes with the form.
+                if (disposing && m_button.Parent == null)
+                    m_button.Dispose();
                 base.Dispose(disposing);
             }
             private void InitializeComponent()

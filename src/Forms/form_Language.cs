@@ -43,7 +43,8 @@ namespace UI.Forms
                 if (value.ToLower() == uxDtoLanguage.Lang)
                 {
                     lbItem.Checked = true;
-                    this.Icon = Icon.FromHandle(new Bitmap(m_lbFlags.ImageList.Images[i]).GetHicon());
+                    using (Bitmap flag = new Bitmap(m_lbFlags.ImageList.Images[i]))
+                        this.Icon = Icon.FromHandle(flag.GetHicon());
                 }
 
                 m_lbFlags.Items.Add(lbItem);

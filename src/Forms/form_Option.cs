@@ -157,7 +157,8 @@ namespace UI.Forms
         {
             if (Dirty)
             {
-                ename += "*";
+                if (!ename.EndsWith("*"))
+                    ename += "*";
             }
             else
             {
