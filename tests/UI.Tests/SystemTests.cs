@@ -206,14 +206,21 @@ namespace UI.Tests
             using (var t = Open("logic"))
             {
                 t.Platform.CurrentSystem.Elements[1].Comment = "why";
+                bool undone = false;
                 Edit(t, 1, f =>
                 {
                     var condition = Find<cLogicCondition>(f);
                     condition.LeftOperand.Text = "Bid";
                     condition.RightOperand.Text = "Ask";
+                    // An operator picked and put back leaves the operands' edit pending.
+                    int was = condition.Operator.SelectedIndex;
+                    Pick(condition, "GreaterThan");
+                    condition.Operator.SelectedIndex = was;
+                    undone = Find<Button>(f, b => b.Text == "Done").Enabled;
                     Pick(condition, "GreaterThan");
                     Done(f);
                 });
+                Assert.True(undone);
                 uxDtoCondition c = Stored(t).Elements[1].Conditions.Single();
                 Assert.Equal(new[] { "Bid", "GreaterThan", "Ask" }, new[] { c.LeftOperand, c.Operator, c.RightOperand });
                 Assert.Equal("why", Stored(t).Elements[1].Comment);
@@ -422,6 +429,15 @@ namespace UI.Tests
                 Assert.Contains("BarUp", function.Comment);
                 Build(t);
                 Assert.Contains("   BarUp();", Built(t));
+
+                // Without parameters it opens with empty Parameters and Advanced tabs.
+                string[] tabs = null;
+                Edit(t, 1, f =>
+                {
+                    tabs = Find<TabControl>(f, c => c.TabPages.Cast<TabPage>().Any(p => p.Text == "Notes")).TabPages.Cast<TabPage>().Select(p => p.Text).ToArray();
+                    Cancel(f);
+                });
+                Assert.Equal(new[] { "Parameters", "Advanced" }, tabs.Intersect(new[] { "Parameters", "Advanced" }));
             }
         }
 

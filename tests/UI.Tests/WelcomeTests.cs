@@ -165,6 +165,8 @@ namespace UI.Tests
                 t.Menu("File", "Open System", f =>
                 {
                     DataGridView grid = Find<DataGridView>(f);
+                    // Sorted anew by date, the grid keeps its headers and hidden guid.
+                    Raise(grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(1, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
                     columns = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
                     listed = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Name"].Value.ToString()).ToArray();
                     Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(0, 2));
