@@ -174,7 +174,7 @@ namespace UI.Controls
             this.m_op = _T("The Operator") + " (==, !=, >, <, <=, >=)";
             this.m_closep = _T("Close Parenthesis: Advanced! Used to control order of logic.");
             this.m_next = _T("Next Command: used to connect or terminate a Condition");
-            m_ToolTip = new ToolTip();
+            m_ToolTip = new ToolTip(components);
             m_ToolTip.SetToolTip(m_rbLeftP, m_openp);
             m_ToolTip.SetToolTip(m_rbRightP, m_closep);
             m_ToolTip.SetToolTip(m_obAdd, _T("Add another condition"));
@@ -279,7 +279,7 @@ namespace UI.Controls
             {
                 this.LineOfLogic.NumCloseParenthesis = frm.CloseParenthesisCount;
                 this.LineOfLogic.NumOpenParenthesis = frm.OpenParenthesisCount;
-                this.m_formParent.ForceChange();
+                this.m_formParent?.ForceChange();
             }
             // A form shown with ShowDialog is hidden, not disposed, when it closes, so it is
             // released here.
@@ -363,6 +363,7 @@ namespace UI.Controls
             form_Choose frm = new form_Choose(ShellService, PlatformService, PlatformService.GetAllChooseLists(ShellService.SelectedSystemGuid), str, str);
             if (frm.ShowDialog() == DialogResult.OK)
                 s = frm.SelectedName;
+            frm.Dispose();
             return s;
         }
 
@@ -501,7 +502,7 @@ namespace UI.Controls
         public void SetLastValues()
         {
             m_lastOP = m_condition.NumOpenParenthesis.ToString();
-            m_lastLO = m_condition.NumOpenParenthesis.ToString();
+            m_lastLO = m_condition.NumCloseParenthesis.ToString();
             if (this.m_cbOperator.SelectedItem != null)
                 m_lastOperand = this.m_cbOperator.SelectedItem.ToString();
             m_lastRO = this.m_tbRightValue.Text.Trim();
@@ -513,7 +514,7 @@ namespace UI.Controls
         {
             if (m_lastOP != m_condition.NumOpenParenthesis.ToString())
                 return true;
-            if (m_lastLO != m_condition.NumOpenParenthesis.ToString())
+            if (m_lastLO != m_condition.NumCloseParenthesis.ToString())
                 return true;
             if (m_lastOperand != this.m_cbOperator.SelectedItem.ToString())
                 return true;
@@ -534,14 +535,14 @@ namespace UI.Controls
             get
             {
                 bool valid = true;
-                if (string.IsNullOrEmpty(this.m_tbRightValue.Text))
+                if (string.IsNullOrEmpty(Operand(this.m_tbRightValue)))
                 {
                     SetErrorRight(_T("Right operand can not be empty"));
                     valid = false;
                 }
                 else
                     SetErrorRight(string.Empty);
-                if (string.IsNullOrEmpty(this.m_tbLeftValue.Text))
+                if (string.IsNullOrEmpty(Operand(this.m_tbLeftValue)))
                 {
                     SetErrorLeft(_T("Left operand can not be empty"));
                     valid = false;

@@ -231,6 +231,7 @@ namespace UI.Controls
                 {
                     m_logictable.Remove(uxcond);
                 }
+                uxcond.Dispose();
             }
             //restart layout
             this.ResumeLayout();

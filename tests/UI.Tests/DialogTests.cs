@@ -51,6 +51,16 @@ namespace UI.Tests
                 }
                 Assert.Equal(new[] { 2, 1 }, new[] { logic.Conditions[0].NumOpenParenthesis, logic.Conditions[0].NumCloseParenthesis });
                 Assert.StartsWith("(( a GreaterThan b )", logic.ToolTip);
+                // Saved counts that differ, and the dialog cancelled, leave nothing to be done.
+                using (var f = new form_ConfigureLogic(t.Shell, t.Platform, logic, false))
+                {
+                    f.Show();
+                    Answer(() => Round(Find<cLogicCondition>(f).OpenP), p => Click(p, "Cancel"));
+                    Assert.False(Find<Button>(f, b => b.Text == "Done").Enabled);
+                }
+                // A condition without a parent form takes the counts too.
+                var alone = new cLogicCondition(new uxDtoCondition(), null, null, 0);
+                Answer(() => Round(alone.OpenP), p => Click(p, "OK"));
             }
         }
 

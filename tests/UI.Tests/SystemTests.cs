@@ -340,7 +340,11 @@ namespace UI.Tests
         {
             using (var t = Open())
             {
-                AddFromTree(t, "Elements", "Logic", Done);
+                AddFromTree(t, "Elements", "Logic", f =>
+                {
+                    Assert.False(Find<cLogicCondition>(f).Valid);
+                    Done(f);
+                });
                 uxDtoCondition c = Stored(t).Elements[1].Conditions.Single();
                 Assert.Equal(new[] { "", "" }, new[] { c.LeftOperand, c.RightOperand });
             }
