@@ -56,6 +56,7 @@ namespace UI.Controls
             foreach (cParameterBase deletePar in deleteCntrls)
             {
                 m_parmControls.Remove(deletePar);
+                deletePar.Dispose();
             }
             LoadData(m_function, m_admin);
         }
@@ -316,7 +317,10 @@ namespace UI.Controls
             for (int i = 0; i < parameters.Count; i++)
                 parameters[i].DisplayOrder = i + 1;
             m_function.Parameters = parameters;
-            variable.Name = "Paramter" + m_customIndicatorParameterCount++;
+            // A number another panel still holds, e.g. a stored Paramter2, is passed over.
+            do
+                variable.Name = "Paramter" + m_customIndicatorParameterCount++;
+            while (m_parmControls.Any(c => c.PName.Replace(":", "") == variable.Name));
             // index must be between 0 and the control count. Any exception is logged and not
             // rethrown.
             try
@@ -344,9 +348,8 @@ namespace UI.Controls
                 var parmCount = 1;
                 foreach (cParameterBase control in m_parmControls.Where(c => c.IsParm))
                 {
-                    // The total here is every control in m_parmControls, not only those with
-                    // IsParm, so it can differ from the total LoadData shows.
-                    control.PType = (string.IsNullOrEmpty(m_function.LibraryFunctionName) ? m_function.Name : m_function.LibraryFunctionName) + _T(" Parameter ") + parmCount++ + _T(" of ") + m_parmControls.Count;
+                    // The total counts the controls with IsParm, as LoadData does.
+                    control.PType = (string.IsNullOrEmpty(m_function.LibraryFunctionName) ? m_function.Name : m_function.LibraryFunctionName) + _T(" Parameter ") + parmCount++ + _T(" of ") + m_parmControls.Count(c => c.IsParm);
 
                     // parmCount has already been incremented, so control k gets the suffix when 4
                     // <= k <= Count - 2. With 8 controls that are all parameters, controls 4 to 6
@@ -396,7 +399,7 @@ namespace UI.Controls
                 var parmCount = 1;
                 foreach (cParameterBase item in m_parmControls.Where(c => c.IsParm))
                 {
-                    item.PType = (string.IsNullOrEmpty(m_function.LibraryFunctionName) ? m_function.Name : m_function.LibraryFunctionName) + _T(" Parameter ") + parmCount++ + _T(" of ") + m_parmControls.Count;
+                    item.PType = (string.IsNullOrEmpty(m_function.LibraryFunctionName) ? m_function.Name : m_function.LibraryFunctionName) + _T(" Parameter ") + parmCount++ + _T(" of ") + m_parmControls.Count(c => c.IsParm);
 
                     if (parmCount > 4 && parmCount < m_parmControls.Count)
                     {

@@ -89,6 +89,7 @@ namespace UI.Controls
                 // Name-value pairs are saved only on OK. Cancel discards the dialog's edits.
                 frm.SaveNvps();
             }
+            frm.Dispose();
         }
 
         ///<summary>
@@ -134,6 +135,7 @@ namespace UI.Controls
                     // stays.
                     PValue = c.SelectedName;
                 }
+                c.Dispose();
             } else
             {
                 List<uxDtoChooseItem> enums = m_platformService.GetAllEnumerations(false);
@@ -144,6 +146,7 @@ namespace UI.Controls
                 {
                     m_parameter.EnumName = c.SelectedName;
                 }
+                c.Dispose();
             }
         }
 

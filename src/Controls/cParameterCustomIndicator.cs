@@ -288,6 +288,7 @@ namespace UI.Controls
                     var cbtypeIndex = m_cbType.SelectedIndex < 0 ? 0 : m_cbType.SelectedIndex;
                     var type = m_cbType.Items[cbtypeIndex].ToString().Trim();
                     m_lblName.Text = m_tbName.Text.Trim();
+                    m_lblName.Item.ImageList?.Dispose();
                     ImageList il = new ImageList();
                     il.Images.Add(m_shellService.Get(type));
                     m_lblName.Item.ImageList = il;
@@ -327,6 +328,7 @@ namespace UI.Controls
                     var cbtypeIndex = m_cbType.SelectedIndex < 0 ? 0 : m_cbType.SelectedIndex;
                     var type = m_cbType.Items[cbtypeIndex].ToString().Trim();
                     m_lblName.Text = m_tbName.Text.Trim();
+                    m_lblName.Item.ImageList?.Dispose();
                     ImageList il = new ImageList();
                     il.Images.Add(m_shellService.Get(type));
                     m_lblName.Item.ImageList = il;
@@ -430,7 +432,8 @@ namespace UI.Controls
                 // "Calc.period". This needs ParentControl set; otherwise the exception is logged
                 // by the catch below.
                 var enumname = !String.IsNullOrEmpty(m_parameter.EnumName) ? m_parameter.EnumName : ParentControl.FunctionName + "." + m_parameter.Name;
-                form_SelectEnum f = new form_SelectEnum(m_shellService, m_platformService, enumname);
+                // Released on every way out, the return below and an exception included.
+                using form_SelectEnum f = new form_SelectEnum(m_shellService, m_platformService, enumname);
                 Cursor.Current = saveCursor;
                 if (f.ShowDialog() == DialogResult.OK)
                 {
@@ -464,7 +467,6 @@ namespace UI.Controls
                         }
                     }
                 }
-                f.Dispose();
             }
             catch (Exception ex)
             {
@@ -481,6 +483,7 @@ namespace UI.Controls
                 {
                     PValue = f.SelectedName;
                 }
+                f.Dispose();
             }
             catch (Exception ex)
             {

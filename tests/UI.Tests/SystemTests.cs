@@ -404,6 +404,18 @@ namespace UI.Tests
                 Assert.Equal("int", Parm(function, "Period").DataType);
                 Build(t);
                 Assert.Contains("   iCustom(Symbol(), PERIOD_CURRENT, \"Indicator\", 0.0, 0.0, 0, 0);", Built(t));
+                // Inputs added again, after a remove or to the stored ones, take names not yet used.
+                Edit(t, 1, f =>
+                {
+                    Press(Find<LinkLabel>(Parameter(f, "Period"), l => l.Text == "Add"));
+                    Press(Find<LinkLabel>(Parameter(f, "Period"), l => l.Text == "Add"));
+                    Press(Find<LinkLabel>(Parameter(f, "Paramter1"), l => l.Text == "Remove"));
+                    Press(Find<LinkLabel>(Parameter(f, "Period"), l => l.Text == "Add"));
+                    Parameter(f, "Period").ValueTextBox.Text = "Length";
+                    Done(f);
+                });
+                var names = ((uxDtoFunction)Stored(t).Elements[1]).Parameters.Select(p => p.Name).ToList();
+                Assert.Equal(names.Count, names.Distinct().Count());
             }
         }
 
