@@ -162,9 +162,10 @@ namespace UI.Controls
             var mql = m_tbCode.Text;
             // Relies on the constructor selecting index 0. A SelectedIndex of -1 would throw here.
             var model = m_comboBoxAiModel.Items[m_comboBoxAiModel.SelectedIndex].ToString();
-            // On failure, the exception message comes back as the text and is stored in the notes
-            // and the comment like a normal answer.
+            // On failure the error has been shown and null comes back; the notes stay as they are.
             var responseText = SendAiNoteRequest(mql, model);
+            if (responseText == null)
+                return;
             m_parent.Notes.NoteText = responseText;
             m_function.Comment = responseText;
             // Disables the button again, so each notes request needs a new successful AI request
@@ -201,11 +202,11 @@ namespace UI.Controls
 
         private void M_textBoxAiPrompt_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter.
+            // Key value 13 is Enter. It asks as the Ask AI button does, and types no newline.
             if (e.KeyValue == 13)
             {
-                SendAiRequest();
-                e.Handled = true;
+                M_btnAskAi_Click(sender, e);
+                e.SuppressKeyPress = true;
             }
         }
 
@@ -233,7 +234,8 @@ namespace UI.Controls
             }
             catch (Exception ex)
             {
-                code = ex.Message;
+                MessageBox.Show(_T("Error processing AI request: ") + ex.Message, _T("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                code = null;
             }
             finally
             {

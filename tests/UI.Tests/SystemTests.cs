@@ -433,6 +433,11 @@ namespace UI.Tests
                     code.Prompts.SelectedIndex = 1;
                     code.AiPrompt.Text = hint;
                     picked = Find<Button>(f, b => b.Text == "Done").Enabled;
+                    // Enter with no prompt asks for one and leaves the code.
+                    string before = code.CodeTextBox.Text;
+                    code.AiPrompt.Text = "";
+                    Answer(() => Raise(code.AiPrompt, "OnKeyDown", new KeyEventArgs(Keys.Enter)), m => Click(m, "OK"));
+                    Assert.Equal(before, code.CodeTextBox.Text);
                     code.AiPrompt.Text = "bar\r\nup";
                     Press(Find<Button>(code, b => b.Text == "Ask AI"));
                     Press(Find<Button>(code, b => b.Text == "Add Notes"));
